@@ -1,0 +1,265 @@
+using DwrUi.Forms;
+using DwrUtility;
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.MainForm
+{
+    /// <summary>
+    /// Sets up the rule editor. Lines of saved patterns become one alternation with a readable
+    /// description.
+    /// </summary>
+    class Sue
+    {
+        internal static void Init(Srg self)
+        {
+            var str = Nz.Qr;
+            var tip = Nz.Be;
+            var tipLbx = Nz.Uu;
+            switch (self.Md.Type)
+            {
+                case Gvt.Oc:
+                    self.cbxMatch.Visible = self.pbxMc.Visible = true;
+                    tip = string.Format(tip, Nz.Im);
+                    self.lblTip.Text = tip;
+                    self.lblMc.Text = string.Format(str, Nz.Im, Nz.Ou);
+                    break;
+                case Gvt.Sx:
+                    // This type hides the match option and forces it off, so its rules never carry
+                    // the Mc flag.
+                    self.cbxMatch.Visible = self.cbxMatch.Checked = self.pbxMc.Visible = false;
+                    self.lblTip.Text = string.Format(tip, "");
+                    break;
+                case Gvt.Fy:
+                    self.cbxMatch.Visible = self.pbxMc.Visible = true;
+                    tip = string.Format(tip, Nz.Gq);
+                    self.lblTip.Text = tip;
+                    self.lblMc.Text = string.Format(str, Nz.Gq, Nz.Tx);
+                    break;
+            }
+
+            self.gbxMc.Location = new System.Drawing.Point(28, 200);
+
+            Oet.SetTitle(self, new Tmd
+            {
+                Btn = self.btnSave,
+                Md = self.Md,
+            });
+            // When an existing rule is edited, the fields are filled from its stored source. A new
+            // rule starts empty.
+            var model = self.Md.Model?.Estr;
+            if (model != null)
+            {
+                self.cbxConv.Checked = model.Conv;
+                self.tbxRegexs.Text = model.Str;
+                self.cbxMatch.Checked = model.Mc;
+            }
+
+            self.btnSave.Click += (s, e) =>
+            {
+                // While the suggestion list is open, the save button is ignored.
+                if (self.tbxRegexs.ListBox.Visible) return;
+                Save(self);
+            };
+
+            Oet.Tip(self.pbxAdd, Nz.Xa);
+            self.pbxAdd.Click += (s, e) =>
+            {
+                Oet.Of(self, new Rmrg(new Tep
+                {
+                    Action = (m) =>
+                    {
+                        Rdd.Add(new Arr
+                        {
+                            Code = m.Code,
+                            Char = m.CharDesc,
+                            Long = m.LongDesc,
+                            Sim = m.SimDesc,
+                        });
+                        // A chosen pattern is added as its own line, which GetValue later splits
+                        // on "\r\n".
+                        self.tbxRegexs.Text = string.IsNullOrEmpty(self.tbxRegexs.Text) ? m.Code : self.tbxRegexs.Text + "\r\n" + m.Code;
+                        self.cbxConv.Checked = false;
+                    },
+                    Akh = false,
+                }));
+            };
+
+            // Any change to the options or the text regenerates the code preview and its
+            // description.
+            self.cbxConv.CheckedChanged += (s, e) =>
+            {
+                SetCode(self);
+            };
+            self.cbxMatch.CheckedChanged += (s, e) =>
+            {
+                SetCode(self);
+            };
+            self.tbxRegexs.TextChanged += (s, e) =>
+            {
+                SetCode(self);
+            };
+
+            self.tbxRegexs.GetList = Rdd.GetLike;
+            self.tbxRegexs.LbxEnter = () => self.cbxConv.Checked = false;
+            self.tbxRegexs.ShowList = sw =>
+            {
+                self.lblTip.Text = sw ? tipLbx : tip;
+            };
+
+            self.gbxT.Click += (s, e) => HideList(self);
+            self.gbxB.Click += (s, e) => HideList(self);
+            self.gbxMc.Visible = false;
+            self.pbxMc.MouseEnter += (s, e) => self.gbxMc.Visible = true;
+            self.pbxMc.MouseLeave += (s, e) => self.gbxMc.Visible = false;
+
+            self.tbxRegexs.Select();
+            self.tbxRegexs.Focus();
+            // Puts the caret after the existing text.
+            self.tbxRegexs.Select(self.tbxRegexs.TextLength, 0);
+            SetCode(self);
+        }
+
+        static void HideList(Srg self)
+        {
+            if (self.tbxRegexs.ListBox.Visible)
+            {
+                self.tbxRegexs.ListBox.Visible = false;
+            }
+        }
+        /// <summary>
+        /// Validates the input and passes the rule to Md.Action. A new rule gets a fresh Guid,
+        /// while an existing one is updated in place. A null long description is stored as "".
+        /// </summary>
+        internal static void Save(Srg self)
+        {
+            var str = GetValue(self, out var msg, out var desc, out var lng, out var allDesc);
+            if (str == null)
+            {
+                Oet.Message(self, msg);
+                return;
+            }
+            if (self.Md.Model == null)
+            {
+                self.Md.Action(new Gvm
+                {
+                    Guid = Guid.NewGuid(),
+                    Type = self.Md.Type,
+                    Code = str.Code,
+                    CharDesc = desc,
+                    LongDesc = lng ?? "",
+                    Estr = str,
+                });
+            }
+            else
+            {
+                var model = self.Md.Model;
+                model.Code = str.Code;
+                model.CharDesc = desc;
+                model.LongDesc = lng ?? "";
+                model.Estr = str;
+                self.Md.Action(model);
+            }
+            self.Close();
+        }
+
+        static void SetCode(Srg self)
+        {
+            var str = GetValue(self, out var msg, out var desc, out var lng, out var allDesc);
+            if (str == null)
+            {
+                // On invalid input the preview is cleared and only the description prefix stays.
+                self.tbxCode.Text = "";
+                self.lblDesc.Text = Nz.Yl;
+                return;
+            }
+            self.tbxCode.Text = str.Code;
+            self.lblDesc.Text = Nz.Yl + allDesc;
+        }
+
+        /// <summary>
+        /// Returns null with msg set when the text is empty or Oet.Acode rejects it. The
+        /// description outs stay null in that case.
+        /// </summary>
+        static Estr GetValue(Srg self, out string msg, out string desc, out string lng, out string allDesc)
+        {
+            desc = lng = allDesc = null;
+            var str = new Estr
+            {
+                Conv = self.cbxConv.Checked,
+                Str = self.tbxRegexs.Text,
+                Mc = self.cbxMatch.Checked,
+            };
+            if (string.IsNullOrEmpty(str.Str))
+            {
+                msg = Nz.Bf;
+                return null;
+            }
+            // Blank lines are dropped. Each line becomes one group, so "ab" and "cd" give
+            // "(ab)|(cd)".
+            var strs = str.Str.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var ss = strs.Select(p => str.Conv ? "(" + Cc.Rec(p, Crx.Gr) + ")" : "(" + p + ")").ToList();
+            if (!Oet.Acode(string.Join("|", ss), str.Conv, str.Mc, self.Md.Type, strs.Count, out msg, out var code))
+                return null;
+            str.Code = code;
+            if (!str.Conv)
+            {
+                // Saved-pattern descriptions are looked up only when conversion is off and the
+                // lines are used as written.
+                if (strs.Count == 1)
+                {
+                    var word = Rdd.Get(strs[0]);
+                    if (word != null)
+                    {
+                        desc = word.Char + (str.Mc ? Nz.Ym : "");
+                        lng = word.Long;
+                        allDesc = desc + (lng.IsWhiteSpace() ? "" : "；") + lng;
+                    }
+                    else
+                    {
+                        desc = Oet.Adesc(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
+                        allDesc = desc;
+                    }
+                }
+                else
+                {
+                    // Set when at least one line is a saved pattern. Unknown lines are then listed
+                    // with the Uy prefix next to the short descriptions of known ones.
+                    bool a = false;
+                    var descs = strs.Select(p =>
+                    {
+                        var word = Rdd.Get(p);
+                        if (word == null)
+                        {
+                            return Nz.Uy + p;
+                        }
+                        else
+                        {
+                            a = true;
+                            return word.Sim;
+                        }
+                    }).ToList();
+                    if (a)
+                    {
+                        desc = Nz.Tk + string.Join(Nz.Hb, descs);
+                        allDesc = desc;
+                    }
+                    else
+                    {
+                        desc = Oet.Adesc(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
+                        allDesc = desc;
+                    }
+                }
+            }
+            else
+            {
+                desc = Oet.Adesc(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
+                allDesc = desc;
+            }
+            return str;
+        }
+    }
+}
