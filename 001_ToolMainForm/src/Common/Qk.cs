@@ -1,0 +1,7 @@
+namespace Tool.Common
+{
+    static class Qk
+    {
+        internal const string Tn = "https://www.downloader.example/";
+    }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.MainForm
+{
+    /// <summary>
+    /// Drives the tester's rule list: rules are added and changed through the rule editor, and the
+    /// pattern is rebuilt from them.
+    /// </summary>
+    class Gue
+    {
+        internal static void Init(Grx self)
+        {
+            self.lbxRules.DisplayMember = "CharDesc";
+            self.cbxType.DataSource = Enum.GetValues(typeof(Gvt));
+
+            self.btnAdd.Click += (s, e) =>
+            {
+                Oet.Of(self, new Srg(new Tep
+                {
+                    Type = (Gvt)self.cbxType.SelectedItem,
+                    Action = m => self.lbxRules.Items.Add(m),
+                }));
+                self.tbxRegex.Text = GetReg(self);
+            };
+            self.lbxRules.DoubleClick += (s, e) =>
+            {
+                var index = self.lbxRules.SelectedIndex;
+                if (index < 0)
+                    return;
+                var model = (Gvm)self.lbxRules.Items[index];
+                Oet.Of(self, new Srg(new Tep
+                {
+                    Type = model.Type,
+                    Model = model,
+                    // Setting the item again redraws it with the changed description.
+                    Action = m => self.lbxRules.Items[index] = m,
+                }));
+                self.tbxRegex.Text = GetReg(self);
+            };
+        }
+
+        internal static List<Gvm> GetList(Grx self)
+        {
+            return self.lbxRules.Items.Cast<Gvm>().ToList();
+        }
+
+        /// <summary>
+        /// The rules' codes as alternatives, "(a)|(b)", put into the chosen alignment's format.
+        /// </summary>
+        internal static string GetReg(Grx self)
+        {
+            var codes = GetList(self).Select(p => "(" + p.Code + ")");
+            return string.Format((string)self.cbxAlign.SelectedValue, string.Join("|", codes));
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using DwrUi.Forms;
+using System;
+using Tool.Common;
+using Tool.Models;
+
+namespace Tool.MainForm
+{
+    /// <summary>
+    /// Enters a saved pattern with its descriptions and hands it to Md.Action.
+    /// </summary>
+    partial class Rmrg : BaseForm
+    {
+        readonly Tep Md;
+
+        internal Rmrg(Tep md)
+        {
+            InitializeComponent();
+            Md = md;
+        }
+
+        /// <summary>
+        /// Closes after handing the pattern on, or clears the fields for the next one when Akh is
+        /// set.
+        /// </summary>
+        void btnOk_Click(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(tbxCode.Text))
+            {
+                Oet.Message(this, Nz.Bf);
+                return;
+            }
+            Md.Action(new Gvm
+            {
+                Code = tbxCode.Text,
+                CharDesc = tbxChar.Text,
+                LongDesc = tbxLong.Text,
+                SimDesc = tbxSim.Text,
+            });
+            if (Md.Akh)
+            {
+                tbxCode.Text = tbxChar.Text = tbxLong.Text = tbxSim.Text = "";
+                tbxCode.Focus();
+            }
+            else
+            {
+                Close();
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Tool.Models
+{
+    class Jdlm
+    {
+    }
+}

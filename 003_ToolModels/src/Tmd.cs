@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace Tool.Models
+{
+    public class Tmd
+    {
+        public Button Btn { get; set; }
+        public Tep Md { get; set; }
+    }
+}
