@@ -22,6 +22,11 @@ namespace Tests
                 Assert.Equal(string.Format(Nz.Wa, 3), grx.tbxMatchs.Title);
                 Assert.Equal("a1b22c333", grx.tbxResult.Text);
 
+                grx.tbxRegex.Text = "B";
+                Assert.Equal(string.Format(Nz.Wa, 0), grx.tbxMatchs.Title);
+                grx.cbxI.Checked = true;
+                Assert.Equal("(1)b", grx.tbxMatchs.Text);
+
                 grx.tbxRegex.Text = "(";
                 Assert.Equal(Nz.Lg, grx.tbxResult.Text);
                 grx.tbxRegex.Text = "";

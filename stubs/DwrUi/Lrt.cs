@@ -1,5 +1,4 @@
 // Stand-in for the maker's UI library (DwrUi): a bordered multi-line text box with a caption.
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
