@@ -17,29 +17,30 @@ namespace Tool.MainForm
             self.lbxRules.DisplayMember = "CharDesc";
             self.cbxType.DataSource = Enum.GetValues(typeof(Gvt));
 
-            self.btnAdd.Click += (s, e) =>
+            // After the editor closes, the pattern is rebuilt from the rules.
+            void Edit(Tep md)
             {
-                Oet.Of(self, new Srg(new Tep
-                {
-                    Type = (Gvt)self.cbxType.SelectedItem,
-                    Action = m => self.lbxRules.Items.Add(m),
-                }));
+                Oet.Of(self, new Srg(md));
                 self.tbxRegex.Text = GetReg(self);
-            };
+            }
+            self.btnAdd.Click += (s, e) => Edit(new Tep
+            {
+                Type = (Gvt)self.cbxType.SelectedItem,
+                Action = m => self.lbxRules.Items.Add(m),
+            });
             self.lbxRules.DoubleClick += (s, e) =>
             {
                 var index = self.lbxRules.SelectedIndex;
                 if (index < 0)
                     return;
                 var model = (Gvm)self.lbxRules.Items[index];
-                Oet.Of(self, new Srg(new Tep
+                Edit(new Tep
                 {
                     Type = model.Type,
                     Model = model,
                     // Setting the item again redraws it with the changed description.
                     Action = m => self.lbxRules.Items[index] = m,
-                }));
-                self.tbxRegex.Text = GetReg(self);
+                });
             };
         }
 

@@ -93,8 +93,6 @@ namespace DwrUi.Controls
                 return;
             }
             var form = FindForm();
-            if (form == null)
-                return;
             if (ListBox.Parent != form)
                 form.Controls.Add(ListBox);
             ListBox.DataSource = items;
