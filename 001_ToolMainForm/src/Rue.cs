@@ -225,6 +225,8 @@ namespace Tool.MainForm
                 if (e.ProgressPercentage == 20)
                 {
                     var count = (int)e.UserState;
+                    if (bgw.CancellationPending)
+                        return;
                     self.tbxResult.Msg = string.Format(Zz.Pd, count);
                 }
             };

@@ -31,7 +31,8 @@ namespace Tool.MainForm
                     // This type hides the match option and forces it off, so its rules never carry
                     // the Mc flag.
                     self.cbxMatch.Visible = self.cbxMatch.Checked = self.pbxMc.Visible = false;
-                    self.lblTip.Text = string.Format(tip, "");
+                    tip = string.Format(tip, "");
+                    self.lblTip.Text = tip;
                     break;
                 case Gvt.Fy:
                     self.cbxMatch.Visible = self.pbxMc.Visible = true;
