@@ -13,7 +13,7 @@ namespace Tool.MainForm
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Grx());
+            Application.Run(new RegexTesterForm());
         }
     }
 }

@@ -10,21 +10,21 @@ namespace Tests
 {
     public class RuleEditorTests
     {
-        static Srg Editor(Gvt type, Action<Gvm> action = null) => new Srg(new Tep { Type = type, Action = action });
+        static RuleEditorForm Editor(Gvt type, Action<Gvm> action = null) => new RuleEditorForm(new Tep { Type = type, Action = action });
 
         [Fact]
         public void TurnsEachLineIntoAnAlternativeAndHandsTheRuleOn()
         {
             Gvm saved = null;
-            var srg = Editor(Gvt.Oc, m => saved = m);
-            srg.Show();
-            srg.tbxRegexs.Text = "ab\r\nc+d";
-            Assert.Equal("(ab)|(c+d)", srg.tbxCode.Text);
-            Assert.Equal(Nz.Yl + Oet.Adesc("ab" + Nz.Hb + "c+d", false, false), srg.lblDesc.Text);
-            Assert.Equal("添加", srg.btnSave.Text);
+            var editor = Editor(Gvt.Oc, m => saved = m);
+            editor.Show();
+            editor.tbxRegexs.Text = "ab\r\nc+d";
+            Assert.Equal("(ab)|(c+d)", editor.tbxCode.Text);
+            Assert.Equal(Nz.Yl + Oet.Adesc("ab" + Nz.Hb + "c+d", false, false), editor.lblDesc.Text);
+            Assert.Equal("添加", editor.btnSave.Text);
 
-            srg.btnSave.PerformClick();
-            Assert.True(srg.IsDisposed);
+            editor.btnSave.PerformClick();
+            Assert.True(editor.IsDisposed);
             Assert.NotEqual(Guid.Empty, saved.Guid);
             Assert.Equal(Gvt.Oc, saved.Type);
             Assert.Equal("(ab)|(c+d)", saved.Code);
@@ -33,11 +33,11 @@ namespace Tests
             // Changing it keeps the rule and its Guid.
             Gvm changed = null;
             var guid = saved.Guid;
-            srg = new Srg(new Tep { Type = Gvt.Oc, Model = saved, Action = m => changed = m });
-            srg.Show();
-            Assert.Equal("修改", srg.btnSave.Text);
-            srg.tbxRegexs.Text = "x";
-            srg.btnSave.PerformClick();
+            editor = new RuleEditorForm(new Tep { Type = Gvt.Oc, Model = saved, Action = m => changed = m });
+            editor.Show();
+            Assert.Equal("修改", editor.btnSave.Text);
+            editor.tbxRegexs.Text = "x";
+            editor.btnSave.PerformClick();
             Assert.Same(saved, changed);
             Assert.Equal(guid, changed.Guid);
             Assert.Equal("(x)", changed.Code);
@@ -46,26 +46,26 @@ namespace Tests
         [Fact]
         public void ConvertEscapesMatchAnchorsAndAnInvalidLineClearsThePreview()
         {
-            using (var srg = Editor(Gvt.Fy))
+            using (var editor = Editor(Gvt.Fy))
             {
-                srg.tbxRegexs.Text = "a.b";
-                srg.cbxConv.Checked = true;
-                Assert.Equal(@"(a\.b)", srg.tbxCode.Text);
-                srg.cbxMatch.Checked = true;
-                Assert.Equal(@"^(?:(a\.b))$", srg.tbxCode.Text);
-                Assert.EndsWith(Nz.Ym, srg.lblDesc.Text);
+                editor.tbxRegexs.Text = "a.b";
+                editor.cbxConv.Checked = true;
+                Assert.Equal(@"(a\.b)", editor.tbxCode.Text);
+                editor.cbxMatch.Checked = true;
+                Assert.Equal(@"^(?:(a\.b))$", editor.tbxCode.Text);
+                Assert.EndsWith(Nz.Ym, editor.lblDesc.Text);
 
-                srg.cbxConv.Checked = false;
-                srg.tbxRegexs.Text = "a(";
-                Assert.Equal("", srg.tbxCode.Text);
-                Assert.Equal(Nz.Yl, srg.lblDesc.Text);
+                editor.cbxConv.Checked = false;
+                editor.tbxRegexs.Text = "a(";
+                Assert.Equal("", editor.tbxCode.Text);
+                Assert.Equal(Nz.Yl, editor.lblDesc.Text);
             }
             // This kind has no match option.
-            using (var srg = Editor(Gvt.Sx))
+            using (var editor = Editor(Gvt.Sx))
             {
-                srg.tbxRegexs.Text = "a";
-                Assert.False(srg.cbxMatch.Checked);
-                Assert.Equal("(a)", srg.tbxCode.Text);
+                editor.tbxRegexs.Text = "a";
+                Assert.False(editor.cbxMatch.Checked);
+                Assert.Equal("(a)", editor.tbxCode.Text);
             }
         }
 
@@ -84,14 +84,14 @@ namespace Tests
             Assert.Equal(new[] { @"\d{6}", @"\w+@\w+" }, Rdd.GetLike(@"\"));
             Assert.Empty(Rdd.GetLike(""));
 
-            using (var srg = Editor(Gvt.Oc))
+            using (var editor = Editor(Gvt.Oc))
             {
-                srg.tbxRegexs.Text = @"\d{6}";
-                Assert.Equal(Nz.Yl + "邮编；六位数字", srg.lblDesc.Text);
-                srg.tbxRegexs.Text = @"\w+@\w+";
-                Assert.Equal(Nz.Yl + "邮箱", srg.lblDesc.Text);
-                srg.tbxRegexs.Text = "\\d{6}\r\nabc";
-                Assert.Equal(Nz.Yl + Nz.Tk + "邮编" + Nz.Hb + Nz.Uy + "abc", srg.lblDesc.Text);
+                editor.tbxRegexs.Text = @"\d{6}";
+                Assert.Equal(Nz.Yl + "邮编；六位数字", editor.lblDesc.Text);
+                editor.tbxRegexs.Text = @"\w+@\w+";
+                Assert.Equal(Nz.Yl + "邮箱", editor.lblDesc.Text);
+                editor.tbxRegexs.Text = "\\d{6}\r\nabc";
+                Assert.Equal(Nz.Yl + Nz.Tk + "邮编" + Nz.Hb + Nz.Uy + "abc", editor.lblDesc.Text);
             }
         }
 
@@ -99,26 +99,26 @@ namespace Tests
         public void TheSavedPatternDialogHandsOnWhatWasEntered()
         {
             Gvm entered = null;
-            var rmrg = new Rmrg(new Tep { Akh = true, Action = m => entered = m });
-            rmrg.Show();
-            rmrg.tbxCode.Text = "a+";
-            rmrg.tbxChar.Text = "字母";
-            rmrg.tbxLong.Text = "一个或多个 a";
-            rmrg.tbxSim.Text = "a";
-            rmrg.btnOk.PerformClick();
+            var dialog = new SavedPatternForm(new Tep { Akh = true, Action = m => entered = m });
+            dialog.Show();
+            dialog.tbxCode.Text = "a+";
+            dialog.tbxChar.Text = "字母";
+            dialog.tbxLong.Text = "一个或多个 a";
+            dialog.tbxSim.Text = "a";
+            dialog.btnOk.PerformClick();
             Assert.Equal("a+", entered.Code);
             Assert.Equal("字母", entered.CharDesc);
             Assert.Equal("一个或多个 a", entered.LongDesc);
             Assert.Equal("a", entered.SimDesc);
             // With Akh set it stays open for the next one.
-            Assert.False(rmrg.IsDisposed);
-            Assert.Equal("", rmrg.tbxCode.Text);
+            Assert.False(dialog.IsDisposed);
+            Assert.Equal("", dialog.tbxCode.Text);
 
-            rmrg = new Rmrg(new Tep { Action = m => entered = m });
-            rmrg.Show();
-            rmrg.tbxCode.Text = "b";
-            rmrg.btnOk.PerformClick();
-            Assert.True(rmrg.IsDisposed);
+            dialog = new SavedPatternForm(new Tep { Action = m => entered = m });
+            dialog.Show();
+            dialog.tbxCode.Text = "b";
+            dialog.btnOk.PerformClick();
+            Assert.True(dialog.IsDisposed);
             Assert.Equal("b", entered.Code);
         }
     }

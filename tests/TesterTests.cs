@@ -14,59 +14,59 @@ namespace Tests
         [Fact]
         public void ListsTheMatchesOfThePatternAndSaysWhenItCannotMatch()
         {
-            using (var grx = new Grx())
+            using (var tester = new RegexTesterForm())
             {
-                grx.tbxRegex.Text = @"\d+";
-                grx.tbxTestContent.Text = "a1b22c333";
-                Assert.Equal("(1)1\n(2)22\n(3)333", grx.tbxMatchs.Text);
-                Assert.Equal(string.Format(Nz.Wa, 3), grx.tbxMatchs.Title);
-                Assert.Equal("a1b22c333", grx.tbxResult.Text);
+                tester.tbxRegex.Text = @"\d+";
+                tester.tbxTestContent.Text = "a1b22c333";
+                Assert.Equal("(1)1\n(2)22\n(3)333", tester.tbxMatchs.Text);
+                Assert.Equal(string.Format(Nz.Wa, 3), tester.tbxMatchs.Title);
+                Assert.Equal("a1b22c333", tester.tbxResult.Text);
 
-                grx.tbxRegex.Text = "B";
-                Assert.Equal(string.Format(Nz.Wa, 0), grx.tbxMatchs.Title);
-                grx.cbxI.Checked = true;
-                Assert.Equal("(1)b", grx.tbxMatchs.Text);
+                tester.tbxRegex.Text = "B";
+                Assert.Equal(string.Format(Nz.Wa, 0), tester.tbxMatchs.Title);
+                tester.cbxI.Checked = true;
+                Assert.Equal("(1)b", tester.tbxMatchs.Text);
 
-                grx.tbxRegex.Text = "(";
-                Assert.Equal(Nz.Lg, grx.tbxResult.Text);
-                grx.tbxRegex.Text = "";
-                Assert.Equal(Nz.Id, grx.tbxResult.Text);
+                tester.tbxRegex.Text = "(";
+                Assert.Equal(Nz.Lg, tester.tbxResult.Text);
+                tester.tbxRegex.Text = "";
+                Assert.Equal(Nz.Id, tester.tbxResult.Text);
             }
         }
 
         [Fact]
         public void ListsTheFirstThousandAndMarksTheFirstTwenty()
         {
-            using (var grx = new Grx())
+            using (var tester = new RegexTesterForm())
             {
-                grx.tbxRegex.Text = "a";
-                grx.tbxTestContent.Text = new string('a', 1001);
-                Assert.Equal(string.Format(Zz.Bu, 1001, 1000), grx.tbxMatchs.Title);
-                Assert.Equal(1000, grx.tbxMatchs.Text.Split('\n').Length);
+                tester.tbxRegex.Text = "a";
+                tester.tbxTestContent.Text = new string('a', 1001);
+                Assert.Equal(string.Format(Zz.Bu, 1001, 1000), tester.tbxMatchs.Title);
+                Assert.Equal(1000, tester.tbxMatchs.Text.Split('\n').Length);
 
                 // The marking runs in the background after a delay and reports back through the
                 // message loop.
                 var watch = Stopwatch.StartNew();
-                while (grx.tbxResult.Msg == "" && watch.ElapsedMilliseconds < 5000)
+                while (tester.tbxResult.Msg == "" && watch.ElapsedMilliseconds < 5000)
                     Application.DoEvents();
-                Assert.Equal(string.Format(Zz.Pd, 20), grx.tbxResult.Msg);
+                Assert.Equal(string.Format(Zz.Pd, 20), tester.tbxResult.Msg);
             }
         }
 
         [Fact]
         public void RebuildsThePatternFromTheRulesInTheChosenAlignment()
         {
-            using (var grx = new Grx())
+            using (var tester = new RegexTesterForm())
             {
-                grx.lbxRules.Items.Add(new Gvm { Code = "a", CharDesc = "a" });
-                grx.lbxRules.Items.Add(new Gvm { Code = @"\d+", CharDesc = "digits" });
-                grx.tbxTestContent.Text = "x";
-                Assert.True(grx.cbxAlign.Enabled);
+                tester.lbxRules.Items.Add(new Gvm { Code = "a", CharDesc = "a" });
+                tester.lbxRules.Items.Add(new Gvm { Code = @"\d+", CharDesc = "digits" });
+                tester.tbxTestContent.Text = "x";
+                Assert.True(tester.cbxAlign.Enabled);
 
-                grx.cbxAlign.SelectedIndex = 3;
-                Assert.Equal(@"^(?:(a)|(\d+))$", grx.tbxRegex.Text);
-                grx.cbxAlign.SelectedIndex = 1;
-                Assert.Equal(@"^(?:(a)|(\d+))", grx.tbxRegex.Text);
+                tester.cbxAlign.SelectedIndex = 3;
+                Assert.Equal(@"^(?:(a)|(\d+))$", tester.tbxRegex.Text);
+                tester.cbxAlign.SelectedIndex = 1;
+                Assert.Equal(@"^(?:(a)|(\d+))", tester.tbxRegex.Text);
             }
         }
     }

@@ -10,7 +10,7 @@ namespace Tests
 {
     public class UpgradeTests
     {
-        static Button Button(Ugd ugd) => (Button)ugd.Controls.Find("btnUpdate", true)[0];
+        static Button Button(UpgradeForm upgrade) => (Button)upgrade.Controls.Find("btnUpdate", true)[0];
 
         static void Announce(string version) => File.WriteAllText(E.D5 + "test-version.txt", version);
 
@@ -18,19 +18,19 @@ namespace Tests
         public void OffersTheUpgradeOnlyForANewerVersion()
         {
             Announce("99.0");
-            using (var ugd = new Ugd(false))
+            using (var upgrade = new UpgradeForm(false))
             {
-                Assert.True(Button(ugd).Enabled);
-                Assert.Equal(Ro.Gq, Button(ugd).Text);
+                Assert.True(Button(upgrade).Enabled);
+                Assert.Equal(Ro.Gq, Button(upgrade).Text);
             }
-            using (var ugd = new Ugd(true))
-                Assert.Equal(Nz.Kp, Button(ugd).Text);
+            using (var upgrade = new UpgradeForm(true))
+                Assert.Equal(Nz.Kp, Button(upgrade).Text);
 
             Announce("0.9");
-            using (var ugd = new Ugd(false))
+            using (var upgrade = new UpgradeForm(false))
             {
-                Assert.False(Button(ugd).Enabled);
-                Assert.Equal(Ro.Ul, Button(ugd).Text);
+                Assert.False(Button(upgrade).Enabled);
+                Assert.Equal(Ro.Ul, Button(upgrade).Text);
             }
 
             Announce("not a version");
@@ -44,10 +44,10 @@ namespace Tests
             Gv.A16 = true;
             try
             {
-                using (var ugd = new Ugd(true))
+                using (var upgrade = new UpgradeForm(true))
                 {
-                    Assert.True(Button(ugd).Enabled);
-                    Assert.Equal(Ro.Gq, Button(ugd).Text);
+                    Assert.True(Button(upgrade).Enabled);
+                    Assert.Equal(Ro.Gq, Button(upgrade).Text);
                 }
             }
             finally

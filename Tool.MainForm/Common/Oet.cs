@@ -53,7 +53,7 @@ namespace Tool.Common
         /// </summary>
         internal static void Tip(Control ctl, string msg)
         {
-            ctl.MouseEnter += (s, e) => Tts.Object.ShowNp(ctl, msg);
+            ctl.MouseEnter += (s, e) => ToolTips.Object.ShowHint(ctl, msg);
         }
 
         /// <summary>

@@ -7,17 +7,17 @@ using Tool.Models;
 
 namespace Tool.MainForm
 {
-    partial class Ugd : BaseForm
+    partial class UpgradeForm : BaseForm
     {
         /// <summary>
-        /// The button is enabled only when Nvh.Hv() or Gv.A16 holds. Its text then depends on hn.
+        /// The button is enabled only when Nvh.Hv() or Gv.A16 holds. Its text then depends on announced.
         /// </summary>
-        public Ugd(bool hn)
+        public UpgradeForm(bool announced)
         {
             InitializeComponent();
             if (Nvh.Hv())
             {
-                if (hn)
+                if (announced)
                 {
                     btnUpdate.Text = Nz.Kp;
                 }

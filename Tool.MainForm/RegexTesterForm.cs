@@ -7,17 +7,17 @@ namespace Tool.MainForm
     /// <summary>
     /// The regex tester, the main window.
     /// </summary>
-    partial class Grx : BaseForm
+    partial class RegexTesterForm : BaseForm
     {
-        public Grx()
+        public RegexTesterForm()
         {
             InitializeComponent();
-            Rue.Init(this);
-            Gue.Init(this);
+            RegexTesterUi.Init(this);
+            RuleListUi.Init(this);
         }
         void llbUpgrade_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Oet.Of(this, new Ugd(false));
+            Oet.Of(this, new UpgradeForm(false));
         }
     }
 }

@@ -8,11 +8,11 @@ namespace Tool.MainForm
     /// <summary>
     /// Enters a saved pattern with its descriptions and hands it to Md.Action.
     /// </summary>
-    partial class Rmrg : BaseForm
+    partial class SavedPatternForm : BaseForm
     {
         readonly Tep Md;
 
-        internal Rmrg(Tep md)
+        internal SavedPatternForm(Tep md)
         {
             InitializeComponent();
             Md = md;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Tool.MainForm
 {
-    partial class Grx
+    partial class RegexTesterForm
     {
         System.ComponentModel.IContainer components = null;
 
@@ -163,7 +163,7 @@ namespace Tool.MainForm
             this.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
-            this.Name = "Grx";
+            this.Name = "RegexTesterForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "正则表达式测试";
             this.splitContainer1.Panel1.ResumeLayout(false);

@@ -6,15 +6,15 @@ namespace Tool.MainForm
     /// <summary>
     /// The rule editor.
     /// </summary>
-    partial class Srg : BaseForm
+    partial class RuleEditorForm : BaseForm
     {
         internal Tep Md { get; set; }
 
-        internal Srg(Tep md)
+        internal RuleEditorForm(Tep md)
         {
             InitializeComponent();
             Md = md;
-            Sue.Init(this);
+            RuleEditorUi.Init(this);
         }
     }
 }

@@ -14,7 +14,7 @@ using Tool.Common;
 
 namespace Tool.MainForm
 {
-    internal class Rcd : BaseForm
+    internal class CodeGeneratorForm : BaseForm
     {
         private IContainer components;
 
@@ -64,7 +64,7 @@ namespace Tool.MainForm
         /// The saved pattern and flags are copied in before any handler is attached, so filling the
         /// controls from md does not trigger Generate.
         /// </summary>
-        internal Rcd(Rec md)
+        internal CodeGeneratorForm(Rec md)
         {
             InitializeComponent();
             if (md != null)
@@ -405,7 +405,7 @@ namespace Tool.MainForm
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Tool.MainForm.Rcd));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Tool.MainForm.CodeGeneratorForm));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.tbxResult = new Lrt();
             this.cbxS = new System.Windows.Forms.CheckBox();
@@ -622,7 +622,7 @@ namespace Tool.MainForm
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Rcd";
+            this.Name = "CodeGeneratorForm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "生成运行代码";

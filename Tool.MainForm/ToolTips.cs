@@ -8,12 +8,12 @@ namespace Tool.MainForm
     /// <summary>
     /// Shows one tooltip under a control or tool strip item and removes it on leave or click.
     /// </summary>
-    class Tts
+    class ToolTips
     {
         /// <summary>
         /// Each access creates a new instance.
         /// </summary>
-        public static Tts Object => new Tts();
+        public static ToolTips Object => new ToolTips();
 
         public ToolTip Tooltip = new ToolTip();
         /// <summary>
@@ -25,7 +25,7 @@ namespace Tool.MainForm
         {
             SetEvent(obj, msg);
         }
-        public void ShowNp(object obj, string msg)
+        public void ShowHint(object obj, string msg)
         {
             if (Gv.A19)
                 return;

@@ -15,14 +15,14 @@ namespace Tool.MainForm
     /// Drives the regex tester: every edit reruns the match, lists the results and highlights them
     /// in the background.
     /// </summary>
-    class Rue
+    class RegexTesterUi
     {
         /// <summary>
         /// Highlight workers still running, so that a newer test can cancel older ones before they
         /// paint stale positions.
         /// </summary>
         static List<BackgroundWorker> _bgws;
-        internal static void Init(Grx self)
+        internal static void Init(RegexTesterForm self)
         {
             Cbe.SetReg(self.cbxAlign);
 
@@ -38,14 +38,14 @@ namespace Tool.MainForm
                 // shown. When it is collapsed the choice is ignored.
                 if (!self.splitContainer1.Panel1Collapsed)
                 {
-                    self.tbxRegex.Text = Gue.GetReg(self);
+                    self.tbxRegex.Text = RuleListUi.GetReg(self);
                     MatchTest(self);
                 }
             };
 
             self.lblGeneCode.Click += (s, e) =>
             {
-                Oet.Of(self, new Rcd(new Rec
+                Oet.Of(self, new CodeGeneratorForm(new Rec
                 {
                     Regex = self.tbxRegex.Text,
                     G = false,
@@ -59,13 +59,13 @@ namespace Tool.MainForm
             self.tbxMatchs.Title = Zz.Cn;
             self.tbxResult.Title = Zz.Tq;
         }
-        static void MatchTest(Grx self)
+        static void MatchTest(RegexTesterForm self)
         {
             var content = self.tbxTestContent.Text;
             // Resetting the text first means the highlighting below always starts from plain
             // content.
             self.tbxResult.Text = content;
-            self.cbxAlign.Enabled = Gue.GetList(self).Count > 0;
+            self.cbxAlign.Enabled = RuleListUi.GetList(self).Count > 0;
 
             if (_bgws == null) _bgws = new List<BackgroundWorker>();
             // Finished workers are dropped so the list does not grow. Those still busy are only
@@ -116,7 +116,7 @@ namespace Tool.MainForm
         /// <summary>
         /// Maps the three check boxes to the combined flags for all eight on/off combinations.
         /// </summary>
-        static RegexOptions GetOptions(Grx self)
+        static RegexOptions GetOptions(RegexTesterForm self)
         {
             RegexOptions rgo;
             if (self.cbxI.Checked && self.cbxM.Checked && self.cbxS.Checked)
@@ -157,7 +157,7 @@ namespace Tool.MainForm
         /// Works out each match's offset off the UI thread after a delay sized to the work. Only
         /// the first 20 matches are coloured.
         /// </summary>
-        static void SetColor(Grx self, MatchCollection mcs, Regex reg, string content)
+        static void SetColor(RegexTesterForm self, MatchCollection mcs, Regex reg, string content)
         {
             if (mcs.Count <= 0)
                 return;

@@ -10,9 +10,9 @@ namespace Tool.MainForm
     /// Drives the tester's rule list: rules are added and changed through the rule editor, and the
     /// pattern is rebuilt from them.
     /// </summary>
-    class Gue
+    class RuleListUi
     {
-        internal static void Init(Grx self)
+        internal static void Init(RegexTesterForm self)
         {
             self.lbxRules.DisplayMember = "CharDesc";
             self.cbxType.DataSource = Enum.GetValues(typeof(Gvt));
@@ -20,7 +20,7 @@ namespace Tool.MainForm
             // After the editor closes, the pattern is rebuilt from the rules.
             void Edit(Tep md)
             {
-                Oet.Of(self, new Srg(md));
+                Oet.Of(self, new RuleEditorForm(md));
                 self.tbxRegex.Text = GetReg(self);
             }
             self.btnAdd.Click += (s, e) => Edit(new Tep
@@ -44,7 +44,7 @@ namespace Tool.MainForm
             };
         }
 
-        internal static List<Gvm> GetList(Grx self)
+        internal static List<Gvm> GetList(RegexTesterForm self)
         {
             return self.lbxRules.Items.Cast<Gvm>().ToList();
         }
@@ -52,7 +52,7 @@ namespace Tool.MainForm
         /// <summary>
         /// The rules' codes as alternatives, "(a)|(b)", put into the chosen alignment's format.
         /// </summary>
-        internal static string GetReg(Grx self)
+        internal static string GetReg(RegexTesterForm self)
         {
             var codes = GetList(self).Select(p => "(" + p.Code + ")");
             return string.Format((string)self.cbxAlign.SelectedValue, string.Join("|", codes));

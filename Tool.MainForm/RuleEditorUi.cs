@@ -12,9 +12,9 @@ namespace Tool.MainForm
     /// Sets up the rule editor. Lines of saved patterns become one alternation with a readable
     /// description.
     /// </summary>
-    class Sue
+    class RuleEditorUi
     {
-        internal static void Init(Srg self)
+        internal static void Init(RuleEditorForm self)
         {
             var str = Nz.Qr;
             var tip = Nz.Be;
@@ -69,7 +69,7 @@ namespace Tool.MainForm
             Oet.Tip(self.pbxAdd, Nz.Xa);
             self.pbxAdd.Click += (s, e) =>
             {
-                Oet.Of(self, new Rmrg(new Tep
+                Oet.Of(self, new SavedPatternForm(new Tep
                 {
                     Action = (m) =>
                     {
@@ -124,7 +124,7 @@ namespace Tool.MainForm
             SetCode(self);
         }
 
-        static void HideList(Srg self)
+        static void HideList(RuleEditorForm self)
         {
             if (self.tbxRegexs.ListBox.Visible)
             {
@@ -135,7 +135,7 @@ namespace Tool.MainForm
         /// Validates the input and passes the rule to Md.Action. A new rule gets a fresh Guid,
         /// while an existing one is updated in place. A null long description is stored as "".
         /// </summary>
-        internal static void Save(Srg self)
+        internal static void Save(RuleEditorForm self)
         {
             var str = GetValue(self, out var msg, out var desc, out var lng, out var allDesc);
             if (str == null)
@@ -167,7 +167,7 @@ namespace Tool.MainForm
             self.Close();
         }
 
-        static void SetCode(Srg self)
+        static void SetCode(RuleEditorForm self)
         {
             var str = GetValue(self, out var msg, out var desc, out var lng, out var allDesc);
             if (str == null)
@@ -185,7 +185,7 @@ namespace Tool.MainForm
         /// Returns null with msg set when the text is empty or Oet.Acode rejects it. The
         /// description outs stay null in that case.
         /// </summary>
-        static Estr GetValue(Srg self, out string msg, out string desc, out string lng, out string allDesc)
+        static Estr GetValue(RuleEditorForm self, out string msg, out string desc, out string lng, out string allDesc)
         {
             desc = lng = allDesc = null;
             var str = new Estr

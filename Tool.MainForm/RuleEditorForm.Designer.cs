@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Tool.MainForm
 {
-    partial class Srg
+    partial class RuleEditorForm
     {
         System.ComponentModel.IContainer components = null;
 
@@ -148,7 +148,7 @@ namespace Tool.MainForm
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Srg";
+            this.Name = "RuleEditorForm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.gbxT.ResumeLayout(false);

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Tool.MainForm
 {
-    partial class Ugd
+    partial class UpgradeForm
     {
         System.ComponentModel.IContainer components = null;
 
@@ -25,7 +25,7 @@ namespace Tool.MainForm
 
         void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Ugd));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UpgradeForm));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label2 = new System.Windows.Forms.Label();
             this.lblBlog = new System.Windows.Forms.LinkLabel();
@@ -101,7 +101,7 @@ namespace Tool.MainForm
             this.btnUpdate.UseVisualStyleBackColor = true;
             this.btnUpdate.Click += new System.EventHandler(this.btnUpdate_Click);
             // 
-            // Ugd
+            // UpgradeForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -112,7 +112,7 @@ namespace Tool.MainForm
             this.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Ugd";
+            this.Name = "UpgradeForm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "软件升级";

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Tool.MainForm
 {
-    partial class Rmrg
+    partial class SavedPatternForm
     {
         System.ComponentModel.IContainer components = null;
 
@@ -101,7 +101,7 @@ namespace Tool.MainForm
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "Rmrg";
+            this.Name = "SavedPatternForm";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "添加常用模式";
