@@ -8,9 +8,9 @@ namespace Tool.MainForm
     /// </summary>
     partial class RuleEditorForm : BaseForm
     {
-        internal Tep Md { get; set; }
+        internal EditArgs Md { get; set; }
 
-        internal RuleEditorForm(Tep md)
+        internal RuleEditorForm(EditArgs md)
         {
             InitializeComponent();
             Md = md;

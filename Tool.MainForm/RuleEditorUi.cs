@@ -21,20 +21,20 @@ namespace Tool.MainForm
             var tipLbx = Nz.Uu;
             switch (self.Md.Type)
             {
-                case Gvt.Oc:
+                case RuleType.Oc:
                     self.cbxMatch.Visible = self.pbxMc.Visible = true;
                     tip = string.Format(tip, Nz.Im);
                     self.lblTip.Text = tip;
                     self.lblMc.Text = string.Format(str, Nz.Im, Nz.Ou);
                     break;
-                case Gvt.Sx:
+                case RuleType.Sx:
                     // This type hides the match option and forces it off, so its rules never carry
                     // the Mc flag.
                     self.cbxMatch.Visible = self.cbxMatch.Checked = self.pbxMc.Visible = false;
                     tip = string.Format(tip, "");
                     self.lblTip.Text = tip;
                     break;
-                case Gvt.Fy:
+                case RuleType.Fy:
                     self.cbxMatch.Visible = self.pbxMc.Visible = true;
                     tip = string.Format(tip, Nz.Gq);
                     self.lblTip.Text = tip;
@@ -44,14 +44,14 @@ namespace Tool.MainForm
 
             self.gbxMc.Location = new System.Drawing.Point(28, 200);
 
-            Oet.SetTitle(self, new Tmd
+            Oet.SetTitle(self, new TitleArgs
             {
                 Btn = self.btnSave,
                 Md = self.Md,
             });
             // When an existing rule is edited, the fields are filled from its stored source. A new
             // rule starts empty.
-            var model = self.Md.Model?.Estr;
+            var model = self.Md.Model?.Source;
             if (model != null)
             {
                 self.cbxConv.Checked = model.Conv;
@@ -69,7 +69,7 @@ namespace Tool.MainForm
             Oet.Tip(self.pbxAdd, Nz.Xa);
             self.pbxAdd.Click += (s, e) =>
             {
-                Oet.Of(self, new SavedPatternForm(new Tep
+                Oet.Of(self, new SavedPatternForm(new EditArgs
                 {
                     Action = (m) =>
                     {
@@ -85,7 +85,7 @@ namespace Tool.MainForm
                         self.tbxRegexs.Text = string.IsNullOrEmpty(self.tbxRegexs.Text) ? m.Code : self.tbxRegexs.Text + "\r\n" + m.Code;
                         self.cbxConv.Checked = false;
                     },
-                    Akh = false,
+                    KeepOpen = false,
                 }));
             };
 
@@ -145,14 +145,14 @@ namespace Tool.MainForm
             }
             if (self.Md.Model == null)
             {
-                self.Md.Action(new Gvm
+                self.Md.Action(new RuleModel
                 {
                     Guid = Guid.NewGuid(),
                     Type = self.Md.Type,
                     Code = str.Code,
                     CharDesc = desc,
                     LongDesc = lng ?? "",
-                    Estr = str,
+                    Source = str,
                 });
             }
             else
@@ -161,7 +161,7 @@ namespace Tool.MainForm
                 model.Code = str.Code;
                 model.CharDesc = desc;
                 model.LongDesc = lng ?? "";
-                model.Estr = str;
+                model.Source = str;
                 self.Md.Action(model);
             }
             self.Close();
@@ -185,10 +185,10 @@ namespace Tool.MainForm
         /// Returns null with msg set when the text is empty or Oet.Acode rejects it. The
         /// description outs stay null in that case.
         /// </summary>
-        static Estr GetValue(RuleEditorForm self, out string msg, out string desc, out string lng, out string allDesc)
+        static RuleSource GetValue(RuleEditorForm self, out string msg, out string desc, out string lng, out string allDesc)
         {
             desc = lng = allDesc = null;
-            var str = new Estr
+            var str = new RuleSource
             {
                 Conv = self.cbxConv.Checked,
                 Str = self.tbxRegexs.Text,

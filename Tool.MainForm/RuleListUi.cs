@@ -15,17 +15,17 @@ namespace Tool.MainForm
         internal static void Init(RegexTesterForm self)
         {
             self.lbxRules.DisplayMember = "CharDesc";
-            self.cbxType.DataSource = Enum.GetValues(typeof(Gvt));
+            self.cbxType.DataSource = Enum.GetValues(typeof(RuleType));
 
             // After the editor closes, the pattern is rebuilt from the rules.
-            void Edit(Tep md)
+            void Edit(EditArgs md)
             {
                 Oet.Of(self, new RuleEditorForm(md));
                 self.tbxRegex.Text = GetReg(self);
             }
-            self.btnAdd.Click += (s, e) => Edit(new Tep
+            self.btnAdd.Click += (s, e) => Edit(new EditArgs
             {
-                Type = (Gvt)self.cbxType.SelectedItem,
+                Type = (RuleType)self.cbxType.SelectedItem,
                 Action = m => self.lbxRules.Items.Add(m),
             });
             self.lbxRules.DoubleClick += (s, e) =>
@@ -33,8 +33,8 @@ namespace Tool.MainForm
                 var index = self.lbxRules.SelectedIndex;
                 if (index < 0)
                     return;
-                var model = (Gvm)self.lbxRules.Items[index];
-                Edit(new Tep
+                var model = (RuleModel)self.lbxRules.Items[index];
+                Edit(new EditArgs
                 {
                     Type = model.Type,
                     Model = model,
@@ -44,9 +44,9 @@ namespace Tool.MainForm
             };
         }
 
-        internal static List<Gvm> GetList(RegexTesterForm self)
+        internal static List<RuleModel> GetList(RegexTesterForm self)
         {
-            return self.lbxRules.Items.Cast<Gvm>().ToList();
+            return self.lbxRules.Items.Cast<RuleModel>().ToList();
         }
 
         /// <summary>

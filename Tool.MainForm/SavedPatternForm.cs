@@ -10,16 +10,16 @@ namespace Tool.MainForm
     /// </summary>
     partial class SavedPatternForm : BaseForm
     {
-        readonly Tep Md;
+        readonly EditArgs Md;
 
-        internal SavedPatternForm(Tep md)
+        internal SavedPatternForm(EditArgs md)
         {
             InitializeComponent();
             Md = md;
         }
 
         /// <summary>
-        /// Closes after handing the pattern on, or clears the fields for the next one when Akh is
+        /// Closes after handing the pattern on, or clears the fields for the next one when KeepOpen is
         /// set.
         /// </summary>
         void btnOk_Click(object sender, EventArgs e)
@@ -29,14 +29,14 @@ namespace Tool.MainForm
                 Oet.Message(this, Nz.Bf);
                 return;
             }
-            Md.Action(new Gvm
+            Md.Action(new RuleModel
             {
                 Code = tbxCode.Text,
                 CharDesc = tbxChar.Text,
                 LongDesc = tbxLong.Text,
                 SimDesc = tbxSim.Text,
             });
-            if (Md.Akh)
+            if (Md.KeepOpen)
             {
                 tbxCode.Text = tbxChar.Text = tbxLong.Text = tbxSim.Text = "";
                 tbxCode.Focus();

@@ -10,13 +10,13 @@ namespace Tests
 {
     public class RuleEditorTests
     {
-        static RuleEditorForm Editor(Gvt type, Action<Gvm> action = null) => new RuleEditorForm(new Tep { Type = type, Action = action });
+        static RuleEditorForm Editor(RuleType type, Action<RuleModel> action = null) => new RuleEditorForm(new EditArgs { Type = type, Action = action });
 
         [Fact]
         public void TurnsEachLineIntoAnAlternativeAndHandsTheRuleOn()
         {
-            Gvm saved = null;
-            var editor = Editor(Gvt.Oc, m => saved = m);
+            RuleModel saved = null;
+            var editor = Editor(RuleType.Oc, m => saved = m);
             editor.Show();
             editor.tbxRegexs.Text = "ab\r\nc+d";
             Assert.Equal("(ab)|(c+d)", editor.tbxCode.Text);
@@ -26,14 +26,14 @@ namespace Tests
             editor.btnSave.PerformClick();
             Assert.True(editor.IsDisposed);
             Assert.NotEqual(Guid.Empty, saved.Guid);
-            Assert.Equal(Gvt.Oc, saved.Type);
+            Assert.Equal(RuleType.Oc, saved.Type);
             Assert.Equal("(ab)|(c+d)", saved.Code);
-            Assert.Equal("ab\r\nc+d", saved.Estr.Str);
+            Assert.Equal("ab\r\nc+d", saved.Source.Str);
 
             // Changing it keeps the rule and its Guid.
-            Gvm changed = null;
+            RuleModel changed = null;
             var guid = saved.Guid;
-            editor = new RuleEditorForm(new Tep { Type = Gvt.Oc, Model = saved, Action = m => changed = m });
+            editor = new RuleEditorForm(new EditArgs { Type = RuleType.Oc, Model = saved, Action = m => changed = m });
             editor.Show();
             Assert.Equal("修改", editor.btnSave.Text);
             editor.tbxRegexs.Text = "x";
@@ -46,7 +46,7 @@ namespace Tests
         [Fact]
         public void ConvertEscapesMatchAnchorsAndAnInvalidLineClearsThePreview()
         {
-            using (var editor = Editor(Gvt.Fy))
+            using (var editor = Editor(RuleType.Fy))
             {
                 editor.tbxRegexs.Text = "a.b";
                 editor.cbxConv.Checked = true;
@@ -61,7 +61,7 @@ namespace Tests
                 Assert.Equal(Nz.Yl, editor.lblDesc.Text);
             }
             // This kind has no match option.
-            using (var editor = Editor(Gvt.Sx))
+            using (var editor = Editor(RuleType.Sx))
             {
                 editor.tbxRegexs.Text = "a";
                 Assert.False(editor.cbxMatch.Checked);
@@ -84,7 +84,7 @@ namespace Tests
             Assert.Equal(new[] { @"\d{6}", @"\w+@\w+" }, Rdd.GetLike(@"\"));
             Assert.Empty(Rdd.GetLike(""));
 
-            using (var editor = Editor(Gvt.Oc))
+            using (var editor = Editor(RuleType.Oc))
             {
                 editor.tbxRegexs.Text = @"\d{6}";
                 Assert.Equal(Nz.Yl + "邮编；六位数字", editor.lblDesc.Text);
@@ -98,8 +98,8 @@ namespace Tests
         [Fact]
         public void TheSavedPatternDialogHandsOnWhatWasEntered()
         {
-            Gvm entered = null;
-            var dialog = new SavedPatternForm(new Tep { Akh = true, Action = m => entered = m });
+            RuleModel entered = null;
+            var dialog = new SavedPatternForm(new EditArgs { KeepOpen = true, Action = m => entered = m });
             dialog.Show();
             dialog.tbxCode.Text = "a+";
             dialog.tbxChar.Text = "字母";
@@ -110,11 +110,11 @@ namespace Tests
             Assert.Equal("字母", entered.CharDesc);
             Assert.Equal("一个或多个 a", entered.LongDesc);
             Assert.Equal("a", entered.SimDesc);
-            // With Akh set it stays open for the next one.
+            // With KeepOpen set it stays open for the next one.
             Assert.False(dialog.IsDisposed);
             Assert.Equal("", dialog.tbxCode.Text);
 
-            dialog = new SavedPatternForm(new Tep { Action = m => entered = m });
+            dialog = new SavedPatternForm(new EditArgs { Action = m => entered = m });
             dialog.Show();
             dialog.tbxCode.Text = "b";
             dialog.btnOk.PerformClick();

@@ -58,8 +58,8 @@ namespace Tests
         {
             using (var tester = new RegexTesterForm())
             {
-                tester.lbxRules.Items.Add(new Gvm { Code = "a", CharDesc = "a" });
-                tester.lbxRules.Items.Add(new Gvm { Code = @"\d+", CharDesc = "digits" });
+                tester.lbxRules.Items.Add(new RuleModel { Code = "a", CharDesc = "a" });
+                tester.lbxRules.Items.Add(new RuleModel { Code = @"\d+", CharDesc = "digits" });
                 tester.tbxTestContent.Text = "x";
                 Assert.True(tester.cbxAlign.Enabled);
 

@@ -59,18 +59,18 @@ namespace Tool.Common
         /// <summary>
         /// The form's title and the button say whether a rule is added or changed, and its kind.
         /// </summary>
-        internal static void SetTitle(Form form, Tmd tmd)
+        internal static void SetTitle(Form form, TitleArgs args)
         {
-            var verb = tmd.Md.Model == null ? "添加" : "修改";
-            form.Text = verb + "规则（" + tmd.Md.Type + "）";
-            tmd.Btn.Text = verb;
+            var verb = args.Md.Model == null ? "添加" : "修改";
+            form.Text = verb + "规则（" + args.Md.Type + "）";
+            args.Btn.Text = verb;
         }
 
         /// <summary>
         /// False with msg set when the pattern does not compile; else the code, anchored to the
         /// whole subject when mc is set.
         /// </summary>
-        internal static bool Acode(string pattern, bool conv, bool mc, Gvt type, int count, out string msg, out string code)
+        internal static bool Acode(string pattern, bool conv, bool mc, RuleType type, int count, out string msg, out string code)
         {
             msg = code = null;
             try

@@ -3,7 +3,7 @@ namespace Tool.Models
     /// <summary>
     /// The three kinds of rule.
     /// </summary>
-    public enum Gvt
+    public enum RuleType
     {
         Oc,
         Sx,

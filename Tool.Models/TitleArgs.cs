@@ -2,9 +2,9 @@ using System.Windows.Forms;
 
 namespace Tool.Models
 {
-    public class Tmd
+    public class TitleArgs
     {
         public Button Btn { get; set; }
-        public Tep Md { get; set; }
+        public EditArgs Md { get; set; }
     }
 }

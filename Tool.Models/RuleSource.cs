@@ -3,7 +3,7 @@ namespace Tool.Models
     /// <summary>
     /// A rule's source lines and options, and the code made from them.
     /// </summary>
-    public class Estr
+    public class RuleSource
     {
         public bool Conv { get; set; }
         public string Str { get; set; }
