@@ -64,7 +64,7 @@ namespace Tool.MainForm
         /// The saved pattern and flags are copied in before any handler is attached, so filling the
         /// controls from md does not trigger Generate.
         /// </summary>
-        internal CodeGeneratorForm(Rec md)
+        internal CodeGeneratorForm(CodeRequest md)
         {
             InitializeComponent();
             if (md != null)
@@ -119,14 +119,14 @@ namespace Tool.MainForm
             // included in it.
             rbnJs.Checked = true;
             tbxResult.SelectAllText(null);
-            // Blank output is not copied, and the success message is shown only when Ctc returns
+            // Blank output is not copied, and the success message is shown only when CopyToClipboard returns
             // true.
             btnCopy.Click += delegate
             {
                 string text = tbxResult.Text.Trim();
                 if (!text.IsWhiteSpace())
                 {
-                    if (text.Ctc())
+                    if (text.CopyToClipboard())
                     {
                         this.Success(Ro.Fp, 1000);
                     }
@@ -145,7 +145,7 @@ namespace Tool.MainForm
         /// </summary>
         private void Generate()
         {
-            Rec md = new Rec
+            CodeRequest md = new CodeRequest
             {
                 Regex = tbxRegex.Text,
                 G = cbxG.Checked,
@@ -191,7 +191,7 @@ namespace Tool.MainForm
             }
         }
 
-        private void Js(Rec md)
+        private void Js(CodeRequest md)
         {
             string arg = Rd(md.Regex);
             string arg2 = md.G ? Zz.Ov : "";
@@ -202,7 +202,7 @@ namespace Tool.MainForm
             tbxResult.Text = text;
         }
 
-        private void Php(Rec md)
+        private void Php(CodeRequest md)
         {
             string arg = Re(md.Regex);
             // PHP picks between two templates depending on G, so G is never empty here, unlike the
@@ -219,7 +219,7 @@ namespace Tool.MainForm
         /// Go has no global option, so G is ignored. The I, M and S flags go into one group that is
         /// emitted only when at least one is set. With none set, nothing is inserted.
         /// </summary>
-        private void Go(Rec md)
+        private void Go(CodeRequest md)
         {
             string arg = Ra(md.Regex);
             StringBuilder stringBuilder = new StringBuilder();
@@ -243,7 +243,7 @@ namespace Tool.MainForm
         /// <summary>
         /// Ruby output ignores G and places each of the three other flags on its own.
         /// </summary>
-        private void Rb(Rec md)
+        private void Rb(CodeRequest md)
         {
             string arg = Rd(md.Regex);
             string arg2 = md.I ? Zz.Sg : "";
@@ -253,17 +253,17 @@ namespace Tool.MainForm
             tbxResult.Text = text;
         }
 
-        private void Python2(Rec md)
+        private void Python2(CodeRequest md)
         {
             Python(md, two: true);
         }
 
-        private void Python3(Rec md)
+        private void Python3(CodeRequest md)
         {
             Python(md, two: false);
         }
 
-        private void Python(Rec md, bool two)
+        private void Python(CodeRequest md, bool two)
         {
             string arg = Rc(md.Regex);
             string arg2 = two ? Zz.Lr : "";
@@ -285,7 +285,7 @@ namespace Tool.MainForm
             tbxResult.Text = text;
         }
 
-        private void Java(Rec md)
+        private void Java(CodeRequest md)
         {
             string arg = Ra(md.Regex);
             List<string> list = new List<string>();
@@ -308,7 +308,7 @@ namespace Tool.MainForm
             tbxResult.Text = text;
         }
 
-        private void Objc(Rec md)
+        private void Objc(CodeRequest md)
         {
             string arg = Rb(md.Regex);
             List<string> list = new List<string>();
@@ -331,7 +331,7 @@ namespace Tool.MainForm
             tbxResult.Text = text;
         }
 
-        private void Csharp(Rec md)
+        private void Csharp(CodeRequest md)
         {
             string arg = Rb(md.Regex);
             List<string> list = new List<string>();

@@ -17,7 +17,7 @@ namespace Tool.MainForm
         }
         void llbUpgrade_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Oet.Of(this, new UpgradeForm(false));
+            FormHelper.OpenDialog(this, new UpgradeForm(false));
         }
     }
 }

@@ -24,7 +24,7 @@ namespace Tool.MainForm
         static List<BackgroundWorker> _bgws;
         internal static void Init(RegexTesterForm self)
         {
-            Cbe.SetReg(self.cbxAlign);
+            ComboBoxHelper.SetAlignments(self.cbxAlign);
 
             self.tbxRegex.TextChanged += (s, e) => MatchTest(self);
             self.tbxTestContent.TextChanged += (s, e) => MatchTest(self);
@@ -45,7 +45,7 @@ namespace Tool.MainForm
 
             self.lblGeneCode.Click += (s, e) =>
             {
-                Oet.Of(self, new CodeGeneratorForm(new Rec
+                FormHelper.OpenDialog(self, new CodeGeneratorForm(new CodeRequest
                 {
                     Regex = self.tbxRegex.Text,
                     G = false,

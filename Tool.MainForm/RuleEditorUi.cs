@@ -44,7 +44,7 @@ namespace Tool.MainForm
 
             self.gbxMc.Location = new System.Drawing.Point(28, 200);
 
-            Oet.SetTitle(self, new TitleArgs
+            FormHelper.SetTitle(self, new TitleArgs
             {
                 Btn = self.btnSave,
                 Md = self.Md,
@@ -66,14 +66,14 @@ namespace Tool.MainForm
                 Save(self);
             };
 
-            Oet.Tip(self.pbxAdd, Nz.Xa);
+            FormHelper.Tip(self.pbxAdd, Nz.Xa);
             self.pbxAdd.Click += (s, e) =>
             {
-                Oet.Of(self, new SavedPatternForm(new EditArgs
+                FormHelper.OpenDialog(self, new SavedPatternForm(new EditArgs
                 {
                     Action = (m) =>
                     {
-                        Rdd.Add(new Arr
+                        SavedPatterns.Add(new Arr
                         {
                             Code = m.Code,
                             Char = m.CharDesc,
@@ -104,7 +104,7 @@ namespace Tool.MainForm
                 SetCode(self);
             };
 
-            self.tbxRegexs.GetList = Rdd.GetLike;
+            self.tbxRegexs.GetList = SavedPatterns.GetLike;
             self.tbxRegexs.LbxEnter = () => self.cbxConv.Checked = false;
             self.tbxRegexs.ShowList = sw =>
             {
@@ -140,7 +140,7 @@ namespace Tool.MainForm
             var str = GetValue(self, out var msg, out var desc, out var lng, out var allDesc);
             if (str == null)
             {
-                Oet.Message(self, msg);
+                FormHelper.Message(self, msg);
                 return;
             }
             if (self.Md.Model == null)
@@ -182,7 +182,7 @@ namespace Tool.MainForm
         }
 
         /// <summary>
-        /// Returns null with msg set when the text is empty or Oet.Acode rejects it. The
+        /// Returns null with msg set when the text is empty or FormHelper.BuildCode rejects it. The
         /// description outs stay null in that case.
         /// </summary>
         static RuleSource GetValue(RuleEditorForm self, out string msg, out string desc, out string lng, out string allDesc)
@@ -202,8 +202,8 @@ namespace Tool.MainForm
             // Blank lines are dropped. Each line becomes one group, so "ab" and "cd" give
             // "(ab)|(cd)".
             var strs = str.Str.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
-            var ss = strs.Select(p => str.Conv ? "(" + Cc.Rec(p, Crx.Gr) + ")" : "(" + p + ")").ToList();
-            if (!Oet.Acode(string.Join("|", ss), str.Conv, str.Mc, self.Md.Type, strs.Count, out msg, out var code))
+            var ss = strs.Select(p => str.Conv ? "(" + TextConverter.Escape(p, EscapeTarget.Gr) + ")" : "(" + p + ")").ToList();
+            if (!FormHelper.BuildCode(string.Join("|", ss), str.Conv, str.Mc, self.Md.Type, strs.Count, out msg, out var code))
                 return null;
             str.Code = code;
             if (!str.Conv)
@@ -212,7 +212,7 @@ namespace Tool.MainForm
                 // lines are used as written.
                 if (strs.Count == 1)
                 {
-                    var word = Rdd.Get(strs[0]);
+                    var word = SavedPatterns.Get(strs[0]);
                     if (word != null)
                     {
                         desc = word.Char + (str.Mc ? Nz.Ym : "");
@@ -221,7 +221,7 @@ namespace Tool.MainForm
                     }
                     else
                     {
-                        desc = Oet.Adesc(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
+                        desc = FormHelper.Describe(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
                         allDesc = desc;
                     }
                 }
@@ -232,7 +232,7 @@ namespace Tool.MainForm
                     bool a = false;
                     var descs = strs.Select(p =>
                     {
-                        var word = Rdd.Get(p);
+                        var word = SavedPatterns.Get(p);
                         if (word == null)
                         {
                             return Nz.Uy + p;
@@ -250,14 +250,14 @@ namespace Tool.MainForm
                     }
                     else
                     {
-                        desc = Oet.Adesc(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
+                        desc = FormHelper.Describe(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
                         allDesc = desc;
                     }
                 }
             }
             else
             {
-                desc = Oet.Adesc(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
+                desc = FormHelper.Describe(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
                 allDesc = desc;
             }
             return str;

@@ -20,7 +20,7 @@ namespace Tool.MainForm
             // After the editor closes, the pattern is rebuilt from the rules.
             void Edit(EditArgs md)
             {
-                Oet.Of(self, new RuleEditorForm(md));
+                FormHelper.OpenDialog(self, new RuleEditorForm(md));
                 self.tbxRegex.Text = GetReg(self);
             }
             self.btnAdd.Click += (s, e) => Edit(new EditArgs

@@ -26,7 +26,7 @@ namespace Tool.MainForm
         {
             if (string.IsNullOrEmpty(tbxCode.Text))
             {
-                Oet.Message(this, Nz.Bf);
+                FormHelper.Message(this, Nz.Bf);
                 return;
             }
             Md.Action(new RuleModel

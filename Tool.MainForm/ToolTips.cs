@@ -27,7 +27,7 @@ namespace Tool.MainForm
         }
         public void ShowHint(object obj, string msg)
         {
-            if (Gv.A19)
+            if (Settings.NoHints)
                 return;
             SetEvent(obj, msg);
         }

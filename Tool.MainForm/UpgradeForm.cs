@@ -10,12 +10,13 @@ namespace Tool.MainForm
     partial class UpgradeForm : BaseForm
     {
         /// <summary>
-        /// The button is enabled only when Nvh.Hv() or Gv.A16 holds. Its text then depends on announced.
+        /// The button is enabled only when VersionCheck.HasNewVersion() or Settings.AlwaysOfferUpgrade
+        /// holds. Its text then depends on announced.
         /// </summary>
         public UpgradeForm(bool announced)
         {
             InitializeComponent();
-            if (Nvh.Hv())
+            if (VersionCheck.HasNewVersion())
             {
                 if (announced)
                 {
@@ -27,7 +28,7 @@ namespace Tool.MainForm
                 }
                 btnUpdate.Enabled = true;
             }
-            else if (Gv.A16)
+            else if (Settings.AlwaysOfferUpgrade)
             {
                 btnUpdate.Text = Ro.Gq;
                 btnUpdate.Enabled = true;
@@ -42,7 +43,7 @@ namespace Tool.MainForm
         {
             // Application.Exit returns after closing the forms, so the process below still starts.
             Application.Exit();
-            Process.Start(E.D5 + Nz.Dt);
+            Process.Start(Paths.AppFolder + Nz.Dt);
         }
         void llbIxvoZa_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -54,8 +55,8 @@ namespace Tool.MainForm
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Key handling, including Esc, is delegated to Oet.Esc.
-            return Oet.Esc(this, msg, keyData);
+            // Key handling, including Esc, is delegated to FormHelper.Esc.
+            return FormHelper.Esc(this, msg, keyData);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Tests
         [Fact]
         public void WritesThePatternAndFlagsIntoEachLanguage()
         {
-            using (var generator = new CodeGeneratorForm(new Rec { Regex = @"a""b/c\d'", I = true, S = true }))
+            using (var generator = new CodeGeneratorForm(new CodeRequest { Regex = @"a""b/c\d'", I = true, S = true }))
             {
                 Assert.Equal("var reg = new RegExp(`a\"b\\/c\\\\d'`, \"is\");", Code(generator, "rbnJs"));
                 Assert.Equal("<?php\n$str = '';\npreg_match('/a\"b\\/c\\d\\'/is', $str, $matches);", Code(generator, "rbnPhp"));
@@ -44,7 +44,7 @@ namespace Tests
         [Fact]
         public void LeavesOutTheFlagPartsWithoutFlags()
         {
-            using (var generator = new CodeGeneratorForm(new Rec { Regex = "a" }))
+            using (var generator = new CodeGeneratorForm(new CodeRequest { Regex = "a" }))
             {
                 Assert.Contains("MustCompile(\"a\")", Code(generator, "rbnGo"));
                 Assert.Contains("Pattern.compile(\"a\");", Code(generator, "rbnJava"));

@@ -20,7 +20,7 @@ namespace Tests
             editor.Show();
             editor.tbxRegexs.Text = "ab\r\nc+d";
             Assert.Equal("(ab)|(c+d)", editor.tbxCode.Text);
-            Assert.Equal(Nz.Yl + Oet.Adesc("ab" + Nz.Hb + "c+d", false, false), editor.lblDesc.Text);
+            Assert.Equal(Nz.Yl + FormHelper.Describe("ab" + Nz.Hb + "c+d", false, false), editor.lblDesc.Text);
             Assert.Equal("添加", editor.btnSave.Text);
 
             editor.btnSave.PerformClick();
@@ -72,17 +72,17 @@ namespace Tests
         [Fact]
         public void SavedPatternsAreKeptAndDescribeTheirLines()
         {
-            Rdd.Add(new Arr { Code = @"\d{6}", Char = "邮编", Long = "六位数字", Sim = "邮编" });
-            Rdd.Add(new Arr { Code = @"\w+@\w+", Char = "old", Long = "", Sim = "old" });
-            Rdd.Add(new Arr { Code = @"\w+@\w+", Char = "邮箱", Long = "", Sim = "邮箱" });
+            SavedPatterns.Add(new Arr { Code = @"\d{6}", Char = "邮编", Long = "六位数字", Sim = "邮编" });
+            SavedPatterns.Add(new Arr { Code = @"\w+@\w+", Char = "old", Long = "", Sim = "old" });
+            SavedPatterns.Add(new Arr { Code = @"\w+@\w+", Char = "邮箱", Long = "", Sim = "邮箱" });
 
             // What was added is read back from the file, as on the next run.
-            typeof(Rdd).GetField("_list", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            Assert.True(File.Exists(E.D5 + "patterns.xml"));
-            Assert.Equal("邮箱", Rdd.Get(@"\w+@\w+").Char);
-            Assert.Equal(new[] { @"\w+@\w+" }, Rdd.GetLike("邮箱"));
-            Assert.Equal(new[] { @"\d{6}", @"\w+@\w+" }, Rdd.GetLike(@"\"));
-            Assert.Empty(Rdd.GetLike(""));
+            typeof(SavedPatterns).GetField("_list", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Assert.True(File.Exists(Paths.AppFolder + "patterns.xml"));
+            Assert.Equal("邮箱", SavedPatterns.Get(@"\w+@\w+").Char);
+            Assert.Equal(new[] { @"\w+@\w+" }, SavedPatterns.GetLike("邮箱"));
+            Assert.Equal(new[] { @"\d{6}", @"\w+@\w+" }, SavedPatterns.GetLike(@"\"));
+            Assert.Empty(SavedPatterns.GetLike(""));
 
             using (var editor = Editor(RuleType.Oc))
             {

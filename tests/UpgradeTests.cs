@@ -12,7 +12,7 @@ namespace Tests
     {
         static Button Button(UpgradeForm upgrade) => (Button)upgrade.Controls.Find("btnUpdate", true)[0];
 
-        static void Announce(string version) => File.WriteAllText(E.D5 + "test-version.txt", version);
+        static void Announce(string version) => File.WriteAllText(Paths.AppFolder + "test-version.txt", version);
 
         [Fact]
         public void OffersTheUpgradeOnlyForANewerVersion()
@@ -34,14 +34,14 @@ namespace Tests
             }
 
             Announce("not a version");
-            Assert.False(Nvh.Hv());
+            Assert.False(VersionCheck.HasNewVersion());
         }
 
         [Fact]
-        public void SettingA16OffersTheUpgradeWithoutANewerVersion()
+        public void SettingAlwaysOfferUpgradeOffersTheUpgradeWithoutANewerVersion()
         {
             Announce("0.9");
-            Gv.A16 = true;
+            Settings.AlwaysOfferUpgrade = true;
             try
             {
                 using (var upgrade = new UpgradeForm(true))
@@ -52,7 +52,7 @@ namespace Tests
             }
             finally
             {
-                Gv.A16 = false;
+                Settings.AlwaysOfferUpgrade = false;
             }
         }
     }

@@ -6,7 +6,7 @@ using Tool.Models;
 
 namespace Tool.Common
 {
-    static class Oet
+    static class FormHelper
     {
         /// <summary>
         /// Escape closes the form and returns true; any other key returns false.
@@ -22,7 +22,7 @@ namespace Tool.Common
         /// <summary>
         /// Puts the text on the clipboard; true when that worked.
         /// </summary>
-        internal static bool Ctc(this string text)
+        internal static bool CopyToClipboard(this string text)
         {
             try
             {
@@ -38,7 +38,7 @@ namespace Tool.Common
         /// <summary>
         /// Shows form as a dialog of owner.
         /// </summary>
-        internal static void Of(Form owner, Form form)
+        internal static void OpenDialog(Form owner, Form form)
         {
             form.ShowDialog(owner);
         }
@@ -70,7 +70,7 @@ namespace Tool.Common
         /// False with msg set when the pattern does not compile; else the code, anchored to the
         /// whole subject when mc is set.
         /// </summary>
-        internal static bool Acode(string pattern, bool conv, bool mc, RuleType type, int count, out string msg, out string code)
+        internal static bool BuildCode(string pattern, bool conv, bool mc, RuleType type, int count, out string msg, out string code)
         {
             msg = code = null;
             try
@@ -89,7 +89,7 @@ namespace Tool.Common
         /// <summary>
         /// A readable description of the lines, taken as plain text or as patterns.
         /// </summary>
-        internal static string Adesc(string lines, bool conv, bool mc)
+        internal static string Describe(string lines, bool conv, bool mc)
         {
             return (conv ? "文本 " : "模式 ") + lines + (mc ? Nz.Ym : "");
         }

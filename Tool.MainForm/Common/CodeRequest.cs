@@ -3,7 +3,7 @@ namespace Tool.Common
     /// <summary>
     /// A pattern and its flags, as the code generator takes them.
     /// </summary>
-    class Rec
+    class CodeRequest
     {
         public string Regex { get; set; }
         public bool G { get; set; }

@@ -4,12 +4,12 @@ using System.Windows.Forms;
 
 namespace Tool.Common
 {
-    static class Cbe
+    static class ComboBoxHelper
     {
         /// <summary>
         /// Fills the alignment box: each item's Value is a format with {0} for the pattern.
         /// </summary>
-        internal static void SetReg(ComboBox cbx)
+        internal static void SetAlignments(ComboBox cbx)
         {
             cbx.DropDownStyle = ComboBoxStyle.DropDownList;
             cbx.DisplayMember = "Key";

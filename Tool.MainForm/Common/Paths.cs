@@ -3,11 +3,11 @@ using System.IO;
 
 namespace Tool.Common
 {
-    static class E
+    static class Paths
     {
         /// <summary>
         /// The program's folder, ending in a separator.
         /// </summary>
-        internal static readonly string D5 = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
+        internal static readonly string AppFolder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
     }
 }

@@ -5,16 +5,16 @@ namespace Tool.Common
     /// <summary>
     /// Settings from the appSettings of the program's config file.
     /// </summary>
-    static class Gv
+    static class Settings
     {
         /// <summary>
         /// Offers the upgrade even without a newer version.
         /// </summary>
-        internal static bool A16 = Read("AlwaysOfferUpgrade");
+        internal static bool AlwaysOfferUpgrade = Read("AlwaysOfferUpgrade");
         /// <summary>
         /// Turns hints off.
         /// </summary>
-        internal static bool A19 = Read("NoHints");
+        internal static bool NoHints = Read("NoHints");
 
         static bool Read(string key)
         {

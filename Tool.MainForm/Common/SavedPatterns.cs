@@ -10,9 +10,9 @@ namespace Tool.Common
     /// The saved patterns, kept in an XML file in the program's folder: read on first use, written
     /// on each Add.
     /// </summary>
-    static class Rdd
+    static class SavedPatterns
     {
-        static readonly string file = E.D5 + "patterns.xml";
+        static readonly string file = Paths.AppFolder + "patterns.xml";
         static readonly XmlSerializer xml = new XmlSerializer(typeof(List<Arr>));
         static List<Arr> _list;
 

@@ -1,0 +1,10 @@
+namespace Tool.Common
+{
+    /// <summary>
+    /// What TextConverter.Escape escapes for. Gr: a .NET pattern.
+    /// </summary>
+    enum EscapeTarget
+    {
+        Gr,
+    }
+}
