@@ -128,7 +128,7 @@ namespace Tool.MainForm
                 {
                     if (text.CopyToClipboard())
                     {
-                        this.Success(Ro.Fp, 1000);
+                        this.Success(Notices.CodeCopied, 1000);
                     }
                 }
             };
@@ -194,11 +194,11 @@ namespace Tool.MainForm
         private void Js(CodeRequest md)
         {
             string arg = Rd(md.Regex);
-            string arg2 = md.G ? Zz.Ov : "";
-            string arg3 = md.I ? Zz.Sg : "";
-            string arg4 = md.M ? Zz.Lj : "";
-            string arg5 = md.S ? Zz.Ip : "";
-            string text = string.Format(Zz.Vx, arg, arg2, arg3, arg4, arg5);
+            string arg2 = md.G ? Templates.FlagG : "";
+            string arg3 = md.I ? Templates.FlagI : "";
+            string arg4 = md.M ? Templates.FlagM : "";
+            string arg5 = md.S ? Templates.FlagS : "";
+            string text = string.Format(Templates.Js, arg, arg2, arg3, arg4, arg5);
             tbxResult.Text = text;
         }
 
@@ -207,11 +207,11 @@ namespace Tool.MainForm
             string arg = Re(md.Regex);
             // PHP picks between two templates depending on G, so G is never empty here, unlike the
             // other three flags.
-            string arg2 = md.G ? Zz.Po : Zz.Zv;
-            string arg3 = md.I ? Zz.Sg : "";
-            string arg4 = md.M ? Zz.Lj : "";
-            string arg5 = md.S ? Zz.Ip : "";
-            string text = string.Format(Zz.Tu, arg, arg2, arg3, arg4, arg5);
+            string arg2 = md.G ? Templates.PhpMatchAll : Templates.PhpMatch;
+            string arg3 = md.I ? Templates.FlagI : "";
+            string arg4 = md.M ? Templates.FlagM : "";
+            string arg5 = md.S ? Templates.FlagS : "";
+            string text = string.Format(Templates.Php, arg, arg2, arg3, arg4, arg5);
             tbxResult.Text = text;
         }
 
@@ -225,18 +225,18 @@ namespace Tool.MainForm
             StringBuilder stringBuilder = new StringBuilder();
             if (md.I)
             {
-                stringBuilder.Append(Zz.Sg);
+                stringBuilder.Append(Templates.FlagI);
             }
             if (md.M)
             {
-                stringBuilder.Append(Zz.Lj);
+                stringBuilder.Append(Templates.FlagM);
             }
             if (md.S)
             {
-                stringBuilder.Append(Zz.Ip);
+                stringBuilder.Append(Templates.FlagS);
             }
-            string arg2 = (stringBuilder.Length > 0) ? string.Format(Zz.Za, stringBuilder) : "";
-            string text = string.Format(Zz.Qr, arg, arg2);
+            string arg2 = (stringBuilder.Length > 0) ? string.Format(Templates.GoFlags, stringBuilder) : "";
+            string text = string.Format(Templates.Go, arg, arg2);
             tbxResult.Text = text;
         }
 
@@ -246,10 +246,10 @@ namespace Tool.MainForm
         private void Rb(CodeRequest md)
         {
             string arg = Rd(md.Regex);
-            string arg2 = md.I ? Zz.Sg : "";
-            string arg3 = md.M ? Zz.Lj : "";
-            string arg4 = md.S ? Zz.Ip : "";
-            string text = string.Format(Zz.Oi, arg, arg2, arg3, arg4);
+            string arg2 = md.I ? Templates.FlagI : "";
+            string arg3 = md.M ? Templates.FlagM : "";
+            string arg4 = md.S ? Templates.FlagS : "";
+            string text = string.Format(Templates.Ruby, arg, arg2, arg3, arg4);
             tbxResult.Text = text;
         }
 
@@ -266,22 +266,22 @@ namespace Tool.MainForm
         private void Python(CodeRequest md, bool two)
         {
             string arg = Rc(md.Regex);
-            string arg2 = two ? Zz.Lr : "";
+            string arg2 = two ? Templates.Python2Header : "";
             List<string> list = new List<string>();
             if (md.I)
             {
-                list.Add(Zz.Wo);
+                list.Add(Templates.PythonIgnoreCase);
             }
             if (md.M)
             {
-                list.Add(Zz.Oa);
+                list.Add(Templates.PythonMultiline);
             }
             if (md.S)
             {
-                list.Add(Zz.Da);
+                list.Add(Templates.PythonDotAll);
             }
-            string arg3 = (list.Count > 0) ? string.Format(Zz.Ku, string.Join(" | ", list)) : "";
-            string text = string.Format(Zz.Ci, arg, arg3, arg2);
+            string arg3 = (list.Count > 0) ? string.Format(Templates.PythonFlags, string.Join(" | ", list)) : "";
+            string text = string.Format(Templates.Python, arg, arg3, arg2);
             tbxResult.Text = text;
         }
 
@@ -291,20 +291,20 @@ namespace Tool.MainForm
             List<string> list = new List<string>();
             if (md.I)
             {
-                list.Add(Zz.Iw);
+                list.Add(Templates.JavaCaseInsensitive);
             }
             if (md.M)
             {
-                list.Add(Zz.Tn);
+                list.Add(Templates.JavaMultiline);
             }
             if (md.S)
             {
-                list.Add(Zz.Eo);
+                list.Add(Templates.JavaDotAll);
             }
             // The leading ", " is added only when a flag is present, so with no flags the template
             // receives an empty string and gets no extra argument.
             string arg2 = (list.Count > 0) ? (", " + string.Join(" | ", list)) : "";
-            string text = string.Format(Zz.Of, arg, arg2);
+            string text = string.Format(Templates.Java, arg, arg2);
             tbxResult.Text = text;
         }
 
@@ -314,20 +314,20 @@ namespace Tool.MainForm
             List<string> list = new List<string>();
             if (md.I)
             {
-                list.Add(Zz.Vz);
+                list.Add(Templates.ObjcCaseInsensitive);
             }
             if (md.M)
             {
-                list.Add(Zz.Ld);
+                list.Add(Templates.ObjcAnchorsMatchLines);
             }
             if (md.S)
             {
-                list.Add(Zz.Xy);
+                list.Add(Templates.ObjcDotMatchesLineSeparators);
             }
             // With no flags the options argument becomes the literal "0" rather than empty,
             // because this template always expects a value there.
             string arg2 = (list.Count > 0) ? (string.Join(" | ", list) ?? "") : "0";
-            string text = string.Format(Zz.Nc, arg, arg2);
+            string text = string.Format(Templates.Objc, arg, arg2);
             tbxResult.Text = text;
         }
 
@@ -337,19 +337,19 @@ namespace Tool.MainForm
             List<string> list = new List<string>();
             if (md.I)
             {
-                list.Add(Zz.Bz);
+                list.Add(Templates.CsharpIgnoreCase);
             }
             if (md.M)
             {
-                list.Add(Zz.Mb);
+                list.Add(Templates.CsharpMultiline);
             }
             if (md.S)
             {
-                list.Add(Zz.Xd);
+                list.Add(Templates.CsharpSingleline);
             }
             // Same rule as Java: the ", " separator appears only when at least one option is set.
             string arg2 = (list.Count > 0) ? (", " + string.Join(" | ", list)) : "";
-            string text = string.Format(Zz.Rx, arg, arg2);
+            string text = string.Format(Templates.Csharp, arg, arg2);
             tbxResult.Text = text;
         }
 

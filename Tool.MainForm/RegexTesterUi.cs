@@ -55,9 +55,9 @@ namespace Tool.MainForm
                 }));
             };
 
-            self.tbxTestContent.Title = Zz.Jw;
-            self.tbxMatchs.Title = Zz.Cn;
-            self.tbxResult.Title = Zz.Tq;
+            self.tbxTestContent.Title = Templates.TestCaption;
+            self.tbxMatchs.Title = Templates.MatchesCaption;
+            self.tbxResult.Title = Templates.ResultCaption;
         }
         static void MatchTest(RegexTesterForm self)
         {
@@ -84,7 +84,7 @@ namespace Tool.MainForm
             // every position.
             if (string.IsNullOrEmpty(reg))
             {
-                self.tbxResult.Text = Nz.Id;
+                self.tbxResult.Text = Texts.EmptyPattern;
                 return;
             }
             var rgo = GetOptions(self);
@@ -93,18 +93,18 @@ namespace Tool.MainForm
             {
                 rg = new Regex(reg, rgo);
             }
-            catch (Exception) { self.tbxResult.Text = Nz.Lg; return; }
+            catch (Exception) { self.tbxResult.Text = Texts.InvalidPattern; return; }
             MatchCollection mcs = rg.Matches(content);
             // Only the first 1000 matches are listed. The title then shows both the total and the
             // listed count.
             var ml = mcs.Cast<Match>().Take(1000).ToList();
             if (mcs.Count > ml.Count)
             {
-                self.tbxMatchs.Title = string.Format(Zz.Bu, mcs.Count, ml.Count);
+                self.tbxMatchs.Title = string.Format(Templates.MatchesListedCaption, mcs.Count, ml.Count);
             }
             else
             {
-                self.tbxMatchs.Title = string.Format(Nz.Wa, mcs.Count);
+                self.tbxMatchs.Title = string.Format(Texts.MatchCountCaption, mcs.Count);
             }
             // Numbering starts at 1, e.g. "(1)abc\n(2)abd".
             var text = ml.Select((t, i) => string.Format("({0}){1}", i + 1, t.Value)).ToList();
@@ -175,7 +175,7 @@ namespace Tool.MainForm
                     return;
                 // A marker with a fresh GUID cannot be expected in the content, so splitting on it
                 // leaves exactly the text between matches.
-                var id = $"{Zz.Dw}{Guid.NewGuid():N}{Zz.Uq}";
+                var id = $"{Templates.MarkerStart}{Guid.NewGuid():N}{Templates.MarkerEnd}";
                 var tl = reg.Replace(content, id).Split(new[] { id }, StringSplitOptions.None).ToList();
 
                 var points = new List<KeyValue<int, int>>();
@@ -227,7 +227,7 @@ namespace Tool.MainForm
                     var count = (int)e.UserState;
                     if (bgw.CancellationPending)
                         return;
-                    self.tbxResult.Msg = string.Format(Zz.Pd, count);
+                    self.tbxResult.Msg = string.Format(Templates.OnlyFirstMarked, count);
                 }
             };
             bgw.RunWorkerAsync(sleep);

@@ -16,16 +16,16 @@ namespace Tool.MainForm
     {
         internal static void Init(RuleEditorForm self)
         {
-            var str = Nz.Qr;
-            var tip = Nz.Be;
-            var tipLbx = Nz.Uu;
+            var str = Texts.MatchOptionHelp;
+            var tip = Texts.InputTip;
+            var tipLbx = Texts.ListTip;
             switch (self.Md.Type)
             {
                 case RuleType.Oc:
                     self.cbxMatch.Visible = self.pbxMc.Visible = true;
-                    tip = string.Format(tip, Nz.Im);
+                    tip = string.Format(tip, Texts.Url);
                     self.lblTip.Text = tip;
-                    self.lblMc.Text = string.Format(str, Nz.Im, Nz.Ou);
+                    self.lblMc.Text = string.Format(str, Texts.Url, Texts.UrlExample);
                     break;
                 case RuleType.Sx:
                     // This type hides the match option and forces it off, so its rules never carry
@@ -36,9 +36,9 @@ namespace Tool.MainForm
                     break;
                 case RuleType.Fy:
                     self.cbxMatch.Visible = self.pbxMc.Visible = true;
-                    tip = string.Format(tip, Nz.Gq);
+                    tip = string.Format(tip, Texts.FileName);
                     self.lblTip.Text = tip;
-                    self.lblMc.Text = string.Format(str, Nz.Gq, Nz.Tx);
+                    self.lblMc.Text = string.Format(str, Texts.FileName, Texts.FileNameExample);
                     break;
             }
 
@@ -66,7 +66,7 @@ namespace Tool.MainForm
                 Save(self);
             };
 
-            FormHelper.Tip(self.pbxAdd, Nz.Xa);
+            FormHelper.Tip(self.pbxAdd, Texts.AddPatternHint);
             self.pbxAdd.Click += (s, e) =>
             {
                 FormHelper.OpenDialog(self, new SavedPatternForm(new EditArgs
@@ -174,11 +174,11 @@ namespace Tool.MainForm
             {
                 // On invalid input the preview is cleared and only the description prefix stays.
                 self.tbxCode.Text = "";
-                self.lblDesc.Text = Nz.Yl;
+                self.lblDesc.Text = Texts.DescCaption;
                 return;
             }
             self.tbxCode.Text = str.Code;
-            self.lblDesc.Text = Nz.Yl + allDesc;
+            self.lblDesc.Text = Texts.DescCaption + allDesc;
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace Tool.MainForm
             };
             if (string.IsNullOrEmpty(str.Str))
             {
-                msg = Nz.Bf;
+                msg = Texts.NothingEntered;
                 return null;
             }
             // Blank lines are dropped. Each line becomes one group, so "ab" and "cd" give
@@ -215,27 +215,27 @@ namespace Tool.MainForm
                     var word = SavedPatterns.Get(strs[0]);
                     if (word != null)
                     {
-                        desc = word.Char + (str.Mc ? Nz.Ym : "");
+                        desc = word.Char + (str.Mc ? Texts.WholeMatch : "");
                         lng = word.Long;
                         allDesc = desc + (lng.IsWhiteSpace() ? "" : "；") + lng;
                     }
                     else
                     {
-                        desc = FormHelper.Describe(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
+                        desc = FormHelper.Describe(string.Join(Texts.Separator, strs), str.Conv, str.Mc);
                         allDesc = desc;
                     }
                 }
                 else
                 {
                     // Set when at least one line is a saved pattern. Unknown lines are then listed
-                    // with the Uy prefix next to the short descriptions of known ones.
+                    // with Texts.UnknownPrefix before them next to the short descriptions of known ones.
                     bool a = false;
                     var descs = strs.Select(p =>
                     {
                         var word = SavedPatterns.Get(p);
                         if (word == null)
                         {
-                            return Nz.Uy + p;
+                            return Texts.UnknownPrefix + p;
                         }
                         else
                         {
@@ -245,19 +245,19 @@ namespace Tool.MainForm
                     }).ToList();
                     if (a)
                     {
-                        desc = Nz.Tk + string.Join(Nz.Hb, descs);
+                        desc = Texts.ContainsPrefix + string.Join(Texts.Separator, descs);
                         allDesc = desc;
                     }
                     else
                     {
-                        desc = FormHelper.Describe(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
+                        desc = FormHelper.Describe(string.Join(Texts.Separator, strs), str.Conv, str.Mc);
                         allDesc = desc;
                     }
                 }
             }
             else
             {
-                desc = FormHelper.Describe(string.Join(Nz.Hb, strs), str.Conv, str.Mc);
+                desc = FormHelper.Describe(string.Join(Texts.Separator, strs), str.Conv, str.Mc);
                 allDesc = desc;
             }
             return str;

@@ -26,7 +26,7 @@ namespace Tool.MainForm
         {
             if (string.IsNullOrEmpty(tbxCode.Text))
             {
-                FormHelper.Message(this, Nz.Bf);
+                FormHelper.Message(this, Texts.NothingEntered);
                 return;
             }
             Md.Action(new RuleModel

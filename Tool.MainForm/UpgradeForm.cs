@@ -20,22 +20,22 @@ namespace Tool.MainForm
             {
                 if (announced)
                 {
-                    btnUpdate.Text = Nz.Kp;
+                    btnUpdate.Text = Texts.NewVersionFound;
                 }
                 else
                 {
-                    btnUpdate.Text = Ro.Gq;
+                    btnUpdate.Text = Notices.Upgrade;
                 }
                 btnUpdate.Enabled = true;
             }
             else if (Settings.AlwaysOfferUpgrade)
             {
-                btnUpdate.Text = Ro.Gq;
+                btnUpdate.Text = Notices.Upgrade;
                 btnUpdate.Enabled = true;
             }
             else
             {
-                btnUpdate.Text = Ro.Ul;
+                btnUpdate.Text = Notices.UpToDate;
                 btnUpdate.Enabled = false;
             }
         }
@@ -43,15 +43,15 @@ namespace Tool.MainForm
         {
             // Application.Exit returns after closing the forms, so the process below still starts.
             Application.Exit();
-            Process.Start(Paths.AppFolder + Nz.Dt);
+            Process.Start(Paths.AppFolder + Texts.UpdaterFile);
         }
         void llbIxvoZa_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start(Qk.Tn);
+            Process.Start(Links.HomeAddress);
         }
         void lblBlog_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start(Ro.Aa);
+            Process.Start(Notices.BlogAddress);
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

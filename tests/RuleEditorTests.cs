@@ -20,7 +20,7 @@ namespace Tests
             editor.Show();
             editor.tbxRegexs.Text = "ab\r\nc+d";
             Assert.Equal("(ab)|(c+d)", editor.tbxCode.Text);
-            Assert.Equal(Nz.Yl + FormHelper.Describe("ab" + Nz.Hb + "c+d", false, false), editor.lblDesc.Text);
+            Assert.Equal(Texts.DescCaption + FormHelper.Describe("ab" + Texts.Separator + "c+d", false, false), editor.lblDesc.Text);
             Assert.Equal("添加", editor.btnSave.Text);
 
             editor.btnSave.PerformClick();
@@ -53,12 +53,12 @@ namespace Tests
                 Assert.Equal(@"(a\.b)", editor.tbxCode.Text);
                 editor.cbxMatch.Checked = true;
                 Assert.Equal(@"^(?:(a\.b))$", editor.tbxCode.Text);
-                Assert.EndsWith(Nz.Ym, editor.lblDesc.Text);
+                Assert.EndsWith(Texts.WholeMatch, editor.lblDesc.Text);
 
                 editor.cbxConv.Checked = false;
                 editor.tbxRegexs.Text = "a(";
                 Assert.Equal("", editor.tbxCode.Text);
-                Assert.Equal(Nz.Yl, editor.lblDesc.Text);
+                Assert.Equal(Texts.DescCaption, editor.lblDesc.Text);
             }
             // This kind has no match option.
             using (var editor = Editor(RuleType.Sx))
@@ -87,11 +87,11 @@ namespace Tests
             using (var editor = Editor(RuleType.Oc))
             {
                 editor.tbxRegexs.Text = @"\d{6}";
-                Assert.Equal(Nz.Yl + "邮编；六位数字", editor.lblDesc.Text);
+                Assert.Equal(Texts.DescCaption + "邮编；六位数字", editor.lblDesc.Text);
                 editor.tbxRegexs.Text = @"\w+@\w+";
-                Assert.Equal(Nz.Yl + "邮箱", editor.lblDesc.Text);
+                Assert.Equal(Texts.DescCaption + "邮箱", editor.lblDesc.Text);
                 editor.tbxRegexs.Text = "\\d{6}\r\nabc";
-                Assert.Equal(Nz.Yl + Nz.Tk + "邮编" + Nz.Hb + Nz.Uy + "abc", editor.lblDesc.Text);
+                Assert.Equal(Texts.DescCaption + Texts.ContainsPrefix + "邮编" + Texts.Separator + Texts.UnknownPrefix + "abc", editor.lblDesc.Text);
             }
         }
 

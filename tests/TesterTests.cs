@@ -19,18 +19,18 @@ namespace Tests
                 tester.tbxRegex.Text = @"\d+";
                 tester.tbxTestContent.Text = "a1b22c333";
                 Assert.Equal("(1)1\n(2)22\n(3)333", tester.tbxMatchs.Text);
-                Assert.Equal(string.Format(Nz.Wa, 3), tester.tbxMatchs.Title);
+                Assert.Equal(string.Format(Texts.MatchCountCaption, 3), tester.tbxMatchs.Title);
                 Assert.Equal("a1b22c333", tester.tbxResult.Text);
 
                 tester.tbxRegex.Text = "B";
-                Assert.Equal(string.Format(Nz.Wa, 0), tester.tbxMatchs.Title);
+                Assert.Equal(string.Format(Texts.MatchCountCaption, 0), tester.tbxMatchs.Title);
                 tester.cbxI.Checked = true;
                 Assert.Equal("(1)b", tester.tbxMatchs.Text);
 
                 tester.tbxRegex.Text = "(";
-                Assert.Equal(Nz.Lg, tester.tbxResult.Text);
+                Assert.Equal(Texts.InvalidPattern, tester.tbxResult.Text);
                 tester.tbxRegex.Text = "";
-                Assert.Equal(Nz.Id, tester.tbxResult.Text);
+                Assert.Equal(Texts.EmptyPattern, tester.tbxResult.Text);
             }
         }
 
@@ -41,7 +41,7 @@ namespace Tests
             {
                 tester.tbxRegex.Text = "a";
                 tester.tbxTestContent.Text = new string('a', 1001);
-                Assert.Equal(string.Format(Zz.Bu, 1001, 1000), tester.tbxMatchs.Title);
+                Assert.Equal(string.Format(Templates.MatchesListedCaption, 1001, 1000), tester.tbxMatchs.Title);
                 Assert.Equal(1000, tester.tbxMatchs.Text.Split('\n').Length);
 
                 // The marking runs in the background after a delay and reports back through the
@@ -49,7 +49,7 @@ namespace Tests
                 var watch = Stopwatch.StartNew();
                 while (tester.tbxResult.Msg == "" && watch.ElapsedMilliseconds < 5000)
                     Application.DoEvents();
-                Assert.Equal(string.Format(Zz.Pd, 20), tester.tbxResult.Msg);
+                Assert.Equal(string.Format(Templates.OnlyFirstMarked, 20), tester.tbxResult.Msg);
             }
         }
 

@@ -21,16 +21,16 @@ namespace Tests
             using (var upgrade = new UpgradeForm(false))
             {
                 Assert.True(Button(upgrade).Enabled);
-                Assert.Equal(Ro.Gq, Button(upgrade).Text);
+                Assert.Equal(Notices.Upgrade, Button(upgrade).Text);
             }
             using (var upgrade = new UpgradeForm(true))
-                Assert.Equal(Nz.Kp, Button(upgrade).Text);
+                Assert.Equal(Texts.NewVersionFound, Button(upgrade).Text);
 
             Announce("0.9");
             using (var upgrade = new UpgradeForm(false))
             {
                 Assert.False(Button(upgrade).Enabled);
-                Assert.Equal(Ro.Ul, Button(upgrade).Text);
+                Assert.Equal(Notices.UpToDate, Button(upgrade).Text);
             }
 
             Announce("not a version");
@@ -47,7 +47,7 @@ namespace Tests
                 using (var upgrade = new UpgradeForm(true))
                 {
                     Assert.True(Button(upgrade).Enabled);
-                    Assert.Equal(Ro.Gq, Button(upgrade).Text);
+                    Assert.Equal(Notices.Upgrade, Button(upgrade).Text);
                 }
             }
             finally

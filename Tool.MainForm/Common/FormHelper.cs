@@ -79,7 +79,7 @@ namespace Tool.Common
             }
             catch (ArgumentException)
             {
-                msg = Nz.Lg;
+                msg = Texts.InvalidPattern;
                 return false;
             }
             code = mc ? "^(?:" + pattern + ")$" : pattern;
@@ -91,7 +91,7 @@ namespace Tool.Common
         /// </summary>
         internal static string Describe(string lines, bool conv, bool mc)
         {
-            return (conv ? "文本 " : "模式 ") + lines + (mc ? Nz.Ym : "");
+            return (conv ? "文本 " : "模式 ") + lines + (mc ? Texts.WholeMatch : "");
         }
     }
 }

@@ -1,7 +1,0 @@
-namespace Tool.Common
-{
-    static class Qk
-    {
-        internal const string Tn = "https://www.downloader.example/";
-    }
-}
