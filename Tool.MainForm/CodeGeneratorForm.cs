@@ -81,7 +81,7 @@ namespace Tool.MainForm
             {
                 Generate();
             };
-            List<RadioButton> ctrls = new List<RadioButton>
+            List<RadioButton> radios = new List<RadioButton>
             {
             rbnJs,
             rbnPhp,
@@ -93,21 +93,21 @@ namespace Tool.MainForm
             rbnObjc,
             rbnCsharp
             };
-            List<CheckBox> ctrls2 = new List<CheckBox>
+            List<CheckBox> checks = new List<CheckBox>
             {
             cbxG,
             cbxI,
             cbxM,
             cbxS
             };
-            ctrls.ForEach(delegate (RadioButton p)
+            radios.ForEach(delegate (RadioButton p)
             {
                 p.CheckedChanged += delegate
                 {
                     Generate();
                 };
             });
-            ctrls2.ForEach(delegate (CheckBox p)
+            checks.ForEach(delegate (CheckBox p)
             {
                 p.CheckedChanged += delegate
                 {
@@ -193,26 +193,24 @@ namespace Tool.MainForm
 
         private void Js(CodeRequest md)
         {
-            string arg = Rd(md.Regex);
-            string arg2 = md.G ? Templates.FlagG : "";
-            string arg3 = md.I ? Templates.FlagI : "";
-            string arg4 = md.M ? Templates.FlagM : "";
-            string arg5 = md.S ? Templates.FlagS : "";
-            string text = string.Format(Templates.Js, arg, arg2, arg3, arg4, arg5);
-            tbxResult.Text = text;
+            string pattern = EscapeBackslashesAndSlashes(md.Regex);
+            string g = md.G ? Templates.FlagG : "";
+            string i = md.I ? Templates.FlagI : "";
+            string m = md.M ? Templates.FlagM : "";
+            string s = md.S ? Templates.FlagS : "";
+            tbxResult.Text = string.Format(Templates.Js, pattern, g, i, m, s);
         }
 
         private void Php(CodeRequest md)
         {
-            string arg = Re(md.Regex);
+            string pattern = EscapeSlashesAndSingleQuotes(md.Regex);
             // PHP picks between two templates depending on G, so G is never empty here, unlike the
             // other three flags.
-            string arg2 = md.G ? Templates.PhpMatchAll : Templates.PhpMatch;
-            string arg3 = md.I ? Templates.FlagI : "";
-            string arg4 = md.M ? Templates.FlagM : "";
-            string arg5 = md.S ? Templates.FlagS : "";
-            string text = string.Format(Templates.Php, arg, arg2, arg3, arg4, arg5);
-            tbxResult.Text = text;
+            string match = md.G ? Templates.PhpMatchAll : Templates.PhpMatch;
+            string i = md.I ? Templates.FlagI : "";
+            string m = md.M ? Templates.FlagM : "";
+            string s = md.S ? Templates.FlagS : "";
+            tbxResult.Text = string.Format(Templates.Php, pattern, match, i, m, s);
         }
 
         /// <summary>
@@ -221,23 +219,22 @@ namespace Tool.MainForm
         /// </summary>
         private void Go(CodeRequest md)
         {
-            string arg = Ra(md.Regex);
-            StringBuilder stringBuilder = new StringBuilder();
+            string pattern = EscapeBackslashesAndDoubleQuotes(md.Regex);
+            StringBuilder letters = new StringBuilder();
             if (md.I)
             {
-                stringBuilder.Append(Templates.FlagI);
+                letters.Append(Templates.FlagI);
             }
             if (md.M)
             {
-                stringBuilder.Append(Templates.FlagM);
+                letters.Append(Templates.FlagM);
             }
             if (md.S)
             {
-                stringBuilder.Append(Templates.FlagS);
+                letters.Append(Templates.FlagS);
             }
-            string arg2 = (stringBuilder.Length > 0) ? string.Format(Templates.GoFlags, stringBuilder) : "";
-            string text = string.Format(Templates.Go, arg, arg2);
-            tbxResult.Text = text;
+            string flags = (letters.Length > 0) ? string.Format(Templates.GoFlags, letters) : "";
+            tbxResult.Text = string.Format(Templates.Go, pattern, flags);
         }
 
         /// <summary>
@@ -245,12 +242,11 @@ namespace Tool.MainForm
         /// </summary>
         private void Rb(CodeRequest md)
         {
-            string arg = Rd(md.Regex);
-            string arg2 = md.I ? Templates.FlagI : "";
-            string arg3 = md.M ? Templates.FlagM : "";
-            string arg4 = md.S ? Templates.FlagS : "";
-            string text = string.Format(Templates.Ruby, arg, arg2, arg3, arg4);
-            tbxResult.Text = text;
+            string pattern = EscapeBackslashesAndSlashes(md.Regex);
+            string i = md.I ? Templates.FlagI : "";
+            string m = md.M ? Templates.FlagM : "";
+            string s = md.S ? Templates.FlagS : "";
+            tbxResult.Text = string.Format(Templates.Ruby, pattern, i, m, s);
         }
 
         private void Python2(CodeRequest md)
@@ -265,8 +261,8 @@ namespace Tool.MainForm
 
         private void Python(CodeRequest md, bool two)
         {
-            string arg = Rc(md.Regex);
-            string arg2 = two ? Templates.Python2Header : "";
+            string pattern = EscapeBackslashesAndSingleQuotes(md.Regex);
+            string header = two ? Templates.Python2Header : "";
             List<string> list = new List<string>();
             if (md.I)
             {
@@ -280,14 +276,13 @@ namespace Tool.MainForm
             {
                 list.Add(Templates.PythonDotAll);
             }
-            string arg3 = (list.Count > 0) ? string.Format(Templates.PythonFlags, string.Join(" | ", list)) : "";
-            string text = string.Format(Templates.Python, arg, arg3, arg2);
-            tbxResult.Text = text;
+            string flags = (list.Count > 0) ? string.Format(Templates.PythonFlags, string.Join(" | ", list)) : "";
+            tbxResult.Text = string.Format(Templates.Python, pattern, flags, header);
         }
 
         private void Java(CodeRequest md)
         {
-            string arg = Ra(md.Regex);
+            string pattern = EscapeBackslashesAndDoubleQuotes(md.Regex);
             List<string> list = new List<string>();
             if (md.I)
             {
@@ -303,14 +298,13 @@ namespace Tool.MainForm
             }
             // The leading ", " is added only when a flag is present, so with no flags the template
             // receives an empty string and gets no extra argument.
-            string arg2 = (list.Count > 0) ? (", " + string.Join(" | ", list)) : "";
-            string text = string.Format(Templates.Java, arg, arg2);
-            tbxResult.Text = text;
+            string options = (list.Count > 0) ? (", " + string.Join(" | ", list)) : "";
+            tbxResult.Text = string.Format(Templates.Java, pattern, options);
         }
 
         private void Objc(CodeRequest md)
         {
-            string arg = Rb(md.Regex);
+            string pattern = EscapeDoubleQuotes(md.Regex);
             List<string> list = new List<string>();
             if (md.I)
             {
@@ -326,14 +320,13 @@ namespace Tool.MainForm
             }
             // With no flags the options argument becomes the literal "0" rather than empty,
             // because this template always expects a value there.
-            string arg2 = (list.Count > 0) ? (string.Join(" | ", list) ?? "") : "0";
-            string text = string.Format(Templates.Objc, arg, arg2);
-            tbxResult.Text = text;
+            string options = (list.Count > 0) ? string.Join(" | ", list) : "0";
+            tbxResult.Text = string.Format(Templates.Objc, pattern, options);
         }
 
         private void Csharp(CodeRequest md)
         {
-            string arg = Rb(md.Regex);
+            string pattern = EscapeDoubleQuotes(md.Regex);
             List<string> list = new List<string>();
             if (md.I)
             {
@@ -348,12 +341,11 @@ namespace Tool.MainForm
                 list.Add(Templates.CsharpSingleline);
             }
             // Same rule as Java: the ", " separator appears only when at least one option is set.
-            string arg2 = (list.Count > 0) ? (", " + string.Join(" | ", list)) : "";
-            string text = string.Format(Templates.Csharp, arg, arg2);
-            tbxResult.Text = text;
+            string options = (list.Count > 0) ? (", " + string.Join(" | ", list)) : "";
+            tbxResult.Text = string.Format(Templates.Csharp, pattern, options);
         }
 
-        private string Ra(string s)
+        private string EscapeBackslashesAndDoubleQuotes(string s)
         {
             // Backslashes must be doubled before quotes are escaped, or the backslash added for
             // each quote would itself be doubled. For example, a\"b becomes a\\\"b here, while the
@@ -364,24 +356,25 @@ namespace Tool.MainForm
         /// <summary>
         /// Only double quotes are escaped here, and backslashes pass through unchanged.
         /// </summary>
-        private string Rb(string s)
+        private string EscapeDoubleQuotes(string s)
         {
             return s.Replace("\"", "\\\"");
         }
 
         /// <summary>
-        /// Same order as Ra: backslashes first, then single quotes, so each added escape is not
-        /// doubled again.
+        /// Same order as EscapeBackslashesAndDoubleQuotes: backslashes first, then single quotes, so
+        /// each added escape is not doubled again.
         /// </summary>
-        private string Rc(string s)
+        private string EscapeBackslashesAndSingleQuotes(string s)
         {
             return s.Replace("\\", "\\\\").Replace("'", "\\'");
         }
 
         /// <summary>
-        /// Same order as Ra: backslashes first, then slashes, so an input of a/b\c becomes a\/b\\c.
+        /// Same order as EscapeBackslashesAndDoubleQuotes: backslashes first, then slashes, so an input
+        /// of a/b\c becomes a\/b\\c.
         /// </summary>
-        private string Rd(string s)
+        private string EscapeBackslashesAndSlashes(string s)
         {
             return s.Replace("\\", "\\\\").Replace("/", "\\/");
         }
@@ -389,7 +382,7 @@ namespace Tool.MainForm
         /// <summary>
         /// Slashes and single quotes are escaped here, and backslashes are left as typed.
         /// </summary>
-        private string Re(string s)
+        private string EscapeSlashesAndSingleQuotes(string s)
         {
             return s.Replace("/", "\\/").Replace("'", "\\'");
         }
