@@ -137,8 +137,8 @@ namespace Tool.MainForm
         /// </summary>
         internal static void Save(RuleEditorForm self)
         {
-            var str = GetValue(self, out var msg, out var desc, out var lng, out var allDesc);
-            if (str == null)
+            var source = GetValue(self, out var msg, out var desc, out var lng, out var allDesc);
+            if (source == null)
             {
                 FormHelper.Message(self, msg);
                 return;
@@ -149,19 +149,19 @@ namespace Tool.MainForm
                 {
                     Guid = Guid.NewGuid(),
                     Type = self.Md.Type,
-                    Code = str.Code,
+                    Code = source.Code,
                     CharDesc = desc,
                     LongDesc = lng ?? "",
-                    Source = str,
+                    Source = source,
                 });
             }
             else
             {
                 var model = self.Md.Model;
-                model.Code = str.Code;
+                model.Code = source.Code;
                 model.CharDesc = desc;
                 model.LongDesc = lng ?? "";
-                model.Source = str;
+                model.Source = source;
                 self.Md.Action(model);
             }
             self.Close();
@@ -169,15 +169,15 @@ namespace Tool.MainForm
 
         static void SetCode(RuleEditorForm self)
         {
-            var str = GetValue(self, out var msg, out var desc, out var lng, out var allDesc);
-            if (str == null)
+            var source = GetValue(self, out var msg, out var desc, out var lng, out var allDesc);
+            if (source == null)
             {
                 // On invalid input the preview is cleared and only the description prefix stays.
                 self.tbxCode.Text = "";
                 self.lblDesc.Text = Texts.DescCaption;
                 return;
             }
-            self.tbxCode.Text = str.Code;
+            self.tbxCode.Text = source.Code;
             self.lblDesc.Text = Texts.DescCaption + allDesc;
         }
 
@@ -188,25 +188,25 @@ namespace Tool.MainForm
         static RuleSource GetValue(RuleEditorForm self, out string msg, out string desc, out string lng, out string allDesc)
         {
             desc = lng = allDesc = null;
-            var str = new RuleSource
+            var source = new RuleSource
             {
                 Conv = self.cbxConv.Checked,
                 Str = self.tbxRegexs.Text,
                 Mc = self.cbxMatch.Checked,
             };
-            if (string.IsNullOrEmpty(str.Str))
+            if (string.IsNullOrEmpty(source.Str))
             {
                 msg = Texts.NothingEntered;
                 return null;
             }
             // Blank lines are dropped. Each line becomes one group, so "ab" and "cd" give
             // "(ab)|(cd)".
-            var strs = str.Str.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
-            var ss = strs.Select(p => str.Conv ? "(" + TextConverter.Escape(p, EscapeTarget.Gr) + ")" : "(" + p + ")").ToList();
-            if (!FormHelper.BuildCode(string.Join("|", ss), str.Conv, str.Mc, self.Md.Type, strs.Count, out msg, out var code))
+            var strs = source.Str.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var ss = strs.Select(p => source.Conv ? "(" + TextConverter.Escape(p, EscapeTarget.Gr) + ")" : "(" + p + ")").ToList();
+            if (!FormHelper.BuildCode(string.Join("|", ss), source.Conv, source.Mc, self.Md.Type, strs.Count, out msg, out var code))
                 return null;
-            str.Code = code;
-            if (!str.Conv)
+            source.Code = code;
+            if (!source.Conv)
             {
                 // Saved-pattern descriptions are looked up only when conversion is off and the
                 // lines are used as written.
@@ -215,13 +215,13 @@ namespace Tool.MainForm
                     var word = SavedPatterns.Get(strs[0]);
                     if (word != null)
                     {
-                        desc = word.Char + (str.Mc ? Texts.WholeMatch : "");
+                        desc = word.Char + (source.Mc ? Texts.WholeMatch : "");
                         lng = word.Long;
                         allDesc = desc + (lng.IsWhiteSpace() ? "" : "；") + lng;
                     }
                     else
                     {
-                        desc = FormHelper.Describe(string.Join(Texts.Separator, strs), str.Conv, str.Mc);
+                        desc = FormHelper.Describe(string.Join(Texts.Separator, strs), source.Conv, source.Mc);
                         allDesc = desc;
                     }
                 }
@@ -229,7 +229,7 @@ namespace Tool.MainForm
                 {
                     // Set when at least one line is a saved pattern. Unknown lines are then listed
                     // with Texts.UnknownPrefix before them next to the short descriptions of known ones.
-                    bool a = false;
+                    bool known = false;
                     var descs = strs.Select(p =>
                     {
                         var word = SavedPatterns.Get(p);
@@ -239,28 +239,28 @@ namespace Tool.MainForm
                         }
                         else
                         {
-                            a = true;
+                            known = true;
                             return word.Sim;
                         }
                     }).ToList();
-                    if (a)
+                    if (known)
                     {
                         desc = Texts.ContainsPrefix + string.Join(Texts.Separator, descs);
                         allDesc = desc;
                     }
                     else
                     {
-                        desc = FormHelper.Describe(string.Join(Texts.Separator, strs), str.Conv, str.Mc);
+                        desc = FormHelper.Describe(string.Join(Texts.Separator, strs), source.Conv, source.Mc);
                         allDesc = desc;
                     }
                 }
             }
             else
             {
-                desc = FormHelper.Describe(string.Join(Texts.Separator, strs), str.Conv, str.Mc);
+                desc = FormHelper.Describe(string.Join(Texts.Separator, strs), source.Conv, source.Mc);
                 allDesc = desc;
             }
-            return str;
+            return source;
         }
     }
 }
